@@ -1,0 +1,25 @@
+using Autodesk.Revit.Attributes;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using Chaos.VRay4Revit.Addin.Models;
+using Chaos.VRay4Revit.Addin.UI.Dialogs;
+
+namespace Chaos.VRay4Revit.Addin.UI.Toolbar.LightingPanel
+{
+	[Transaction(TransactionMode.Manual)]
+	[Regeneration(RegenerationOption.Manual)]
+	internal class EnvironmentNoLightPushButton : VRayCommand
+	{
+		protected override Result ExecuteImplementation(ExternalCommandData commandData, ref string message, ElementSet elements)
+		{
+			RenderOptions renderOptions = AppGlobals.Instance.VRayToolbar.DataContext;
+			if (renderOptions == null)
+				return Result.Cancelled;
+
+			// The type is set before the dialog opens, so the dialog shows no-light settings; it
+			// stays set even if opening fails.
+			renderOptions.EnvironmentOptions.EnvironmentType = EnvironmentType.None;
+			return WindowsManager.Instance.OpenWindow(WindowType.EnvironmentLights, renderOptions, null) == null ? Result.Cancelled : Result.Succeeded;
+		}
+	}
+}
