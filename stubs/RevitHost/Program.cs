@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Xml.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using Autodesk.RevitAddIns;
 
 namespace RevitHost
 {
@@ -28,7 +29,15 @@ namespace RevitHost
             var application = (IExternalApplication)Activator.CreateInstance(assembly.GetType((string)addIn.Element("FullClassName"), true));
             Console.WriteLine($"Loaded {addIn.Element("Name")?.Value} from {assemblyPath}");
 
+            // The host is installed where this program runs; the add-in looks itself up among the installed products.
             var ui = new UIControlledApplication();
+            RevitProductUtility.InstalledProducts.Add(new RevitProduct
+            {
+                Name = ui.ControlledApplication.VersionName,
+                Product = ProductType.Revit,
+                Version = ui.ControlledApplication.VersionNumber,
+                InstallLocation = AppDomain.CurrentDomain.BaseDirectory,
+            });
             ui.LoadedApplications.Add(application);
             Result startup;
             try
@@ -37,7 +46,7 @@ namespace RevitHost
             }
             catch (Exception e)
             {
-                Console.WriteLine($"OnStartup threw {e.GetType().Name}: {e.Message}");
+                Console.WriteLine($"OnStartup threw {e}");
                 startup = Result.Failed;
             }
             Console.WriteLine($"OnStartup: {startup}");

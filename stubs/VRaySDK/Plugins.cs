@@ -276,6 +276,12 @@ namespace VRay.Plugins
     }
     public class SettingsImageSampler : Plugin
     {
+        public int DmcMaxSubdivs { get => Get<int>(); set => Set(value); }
+        public int DmcMinSubdivs { get => Get<int>(); set => Set(value); }
+        public float DmcThreshold { get => Get<float>(); set => Set(value); }
+        public int ProgressiveMaxSubdivs { get => Get<int>(); set => Set(value); }
+        public int ProgressiveMinSubdivs { get => Get<int>(); set => Set(value); }
+        public float ProgressiveThreshold { get => Get<float>(); set => Set(value); }
         public int Type { get => Get<int>(); set => Set(value); }
     }
     public class SettingsJPEG : Plugin
@@ -557,5 +563,26 @@ namespace VRay.Plugins
         public int FlipAxis { get => Get<int>(); set => Set(value); }
         public IPluginRef MaterialOverride { get => Get<IPluginRef>(); set => Set(value); }
         public Transform Transform { get => Get<Transform>(); set => Set(value); }
+    }
+    public class SettingsGI : Plugin
+    {
+        public bool On { get => Get<bool>(); set => Set(value); }
+        public int PrimaryEngine { get => Get<int>(); set => Set(value); }
+        public int SecondaryEngine { get => Get<int>(); set => Set(value); }
+    }
+    public class SettingsDMCGI : Plugin
+    {
+        public int Depth { get => Get<int>(); set => Set(value); }
+        public int Subdivs { get => Get<int>(); set => Set(value); }
+    }
+    public class SettingsLightCache : Plugin
+    {
+        public int Subdivs { get => Get<int>(); set => Set(value); }
+    }
+    public class SettingsDMCSampler : Plugin
+    {
+        public float AdaptiveAmount { get => Get<float>(); set => Set(value); }
+        public int AdaptiveMinSamples { get => Get<int>(); set => Set(value); }
+        public float AdaptiveThreshold { get => Get<float>(); set => Set(value); }
     }
 }

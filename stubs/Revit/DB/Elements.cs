@@ -42,6 +42,9 @@ namespace Autodesk.Revit.DB
     public Category Category { get; internal set; }
     public DesignOption DesignOption { get; internal set; }
     public bool IsValidObject => Document != null;
+    /// <summary>The materials of the element's meshes (paint is not modelled).</summary>
+    public ICollection<ElementId> GetMaterialIds(bool returnPaintMaterials) =>
+      meshes.Select(m => m.MaterialId).Where(id => id != ElementId.InvalidElementId).Distinct().ToList();
 
     public ElementId GetTypeId() => typeId;
     public ParameterSet Parameters => new ParameterSet(parameterList);
@@ -143,6 +146,9 @@ namespace Autodesk.Revit.DB
   public class RevitLinkType : ElementType
   {
     public bool IsNestedLink => false;
+    /// <summary>A link type is loaded when an instance of it holds its linked document.</summary>
+    public static bool IsLoaded(Document document, ElementId typeId) =>
+      document.Elements.OfType<RevitLinkInstance>().Any(i => i.GetTypeId() == typeId && i.GetLinkDocument() != null);
     public ElementId GetParentId() => ElementId.InvalidElementId;
   }
 

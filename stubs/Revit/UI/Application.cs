@@ -181,6 +181,9 @@ namespace Autodesk.Revit.UI
 
     public ElementId ViewId { get; }
 
+    /// <summary>The view's window inside the host's main window.</summary>
+    public Rectangle GetWindowRectangle() => new Rectangle(0, 0, 1280, 720);
+
     public IList<XYZ> GetZoomCorners() => new List<XYZ> { corner1, corner2 };
 
     public void ZoomAndCenterRectangle(XYZ viewCorner1, XYZ viewCorner2)

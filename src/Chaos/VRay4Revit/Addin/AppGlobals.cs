@@ -20,18 +20,12 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Threading;
 using VRay;
-using VRayServerManaging.ConnectionUtility;
 using static Chaos.VRay4Revit.Addin.UI.License.GUILicense;
 using MaterialOverrideMode = Chaos.VRay4Revit.Addin.VRayOptions.MaterialOverrideMode;
 using UnitsProperty = Autodesk.Revit.DB.Units;
-using static Chaos.VRay4Revit.Addin.VRayForRevitConstants;
-using Chaos.VRay4Revit.Addin.Extensions.Revit.Document;
 using System.ComponentModel;
-using Chaos.VRay4Revit.Addin.UI.Form;
-using Chaos.VRay4Revit.Addin.Extensions.String;
 using Autodesk.Revit.Exceptions;
 using Autodesk.Revit.UI.Selection;
-using Chaos.VRay4Revit.Addin.Extensions.Revit.Views;
 
 namespace Chaos.VRay4Revit.Addin
 {
@@ -504,7 +498,7 @@ namespace Chaos.VRay4Revit.Addin
                         }
                     }
 
-                    if (element is Material material)
+                    if (element is Autodesk.Revit.DB.Material material)
                     {
                         UpdateRevitMaterialMap(material, document, allAppearances);
                     }
@@ -554,7 +548,7 @@ namespace Chaos.VRay4Revit.Addin
                         VRayToolbar.DataContext.EnvironmentOptions.SunLightModel.UpdateSunAndShadowSettings();
                     }
 
-                    if (element is Material material)
+                    if (element is Autodesk.Revit.DB.Material material)
                     {
                         UpdateRevitMaterialMap(material,document, allAppearances);
                     }
@@ -578,7 +572,7 @@ namespace Chaos.VRay4Revit.Addin
             }
         }
 
-        private void UpdateRevitMaterialMap(Material material, DocumentInfo document, IDictionary<string, AssetProperty> allAppearances)
+        private void UpdateRevitMaterialMap(Autodesk.Revit.DB.Material material, DocumentInfo document, IDictionary<string, AssetProperty> allAppearances)
         {
             string uniqueName = MaterialMapModel.GetMaterialMapUniqueName(material, document);
 

@@ -6,7 +6,6 @@ using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Utility;
 using System;
 using Chaos.VRay4Revit.Addin.UI;
-using Chaos.VRay4Revit.Addin.RevitUtils;
 
 namespace Chaos.VRay4Revit.Addin
 {

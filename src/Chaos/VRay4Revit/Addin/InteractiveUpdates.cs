@@ -15,7 +15,7 @@ using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Export;
 using Chaos.VRay4Revit.Addin.Extensions;
 using Chaos.VRay4Revit.Addin.LightGeneration;
-using Chaos.VRay4Revit.Addin.MaterialGeneration.TextureGenerator;
+using static Chaos.VRay4Revit.Addin.MaterialGeneration.TextureGenerator;
 using Chaos.VRay4Revit.Addin.UI;
 using Chaos.VRay4Revit.Addin.Utility;
 using Chaos.VRay4Revit.Addin.VRayOptions;
@@ -676,14 +676,14 @@ namespace Chaos.VRay4Revit.Addin
         /// <summary>
         /// Actions are keyed by sender and name. A later Push with the same pair replaces the
         /// earlier action, so only the last one per timer interval runs. Ignored unless an
-        /// interactive render is running. sender and actionName must be non-null.
+        /// interactive render is running. requestee and name must be non-null.
         /// </summary>
-        public void Push(object sender, string actionName, Action<VRayRenderer, RenderOptions> action)
+        public void Push(object requestee, string name, Action<VRayRenderer, RenderOptions> updateMethod)
         {
             if (!IsInteractive || !renderOptions.IsRendering) return;
 
-            var actionKey = GetActionHash(sender, actionName);
-            pendingActions[actionKey] = action;
+            var actionKey = GetActionHash(requestee, name);
+            pendingActions[actionKey] = updateMethod;
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-using RevitAddInUtility;
-
 namespace Chaos.VRay4Revit.Addin
 {
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 
 namespace Chaos.VRay4Revit.Addin
 {
@@ -15,12 +16,21 @@ namespace Chaos.VRay4Revit.Addin
 
         protected T Model { get; private set; }
 
-        public ViewModelBase(T model, bool subscribed = true)
+        /// <summary>
+        /// throwIfNull: false accepts a null model (nothing is subscribed then). expandEffects: true
+        /// opens the model's effects section (its EffectsExpanded flag) when the view model is made.
+        /// </summary>
+        public ViewModelBase(T model, bool subscribed = true, bool throwIfNull = true, bool expandEffects = false)
         {
-            Model = model ?? throw new ArgumentNullException("model", "Failed to initialize ViewModelBase.");
-            this.subscribed = subscribed;
+            Model = model ?? (throwIfNull ? throw new ArgumentNullException("model", "Failed to initialize ViewModelBase.") : default(T));
+            this.subscribed = subscribed && model != null;
 
-            if (subscribed)
+            if (expandEffects)
+            {
+                model?.GetType().GetProperty("EffectsExpanded")?.SetValue(model, true);
+            }
+
+            if (this.subscribed)
             {
                 Model.PropertyChanged += OnModelPropertyChanged;
             }
@@ -56,5 +66,35 @@ namespace Chaos.VRay4Revit.Addin
         /// Expected consumers should subscribe to PropertyChanged on this ViewModel.
         /// </summary>
         protected abstract void OnModelPropertyChanged(object sender, PropertyChangedEventArgs e);
+    }
+
+    /// <summary>
+    /// Base of all view models: change notification for bindings and the dispose pattern.
+    /// </summary>
+    public abstract class ViewModelBase : INotifyPropertyChanged, IDisposable
+    {
+        private bool disposed;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+
+        public void Dispose()
+        {
+            if (disposed)
+            {
+                return;
+            }
+
+            Dispose(true);
+            disposed = true;
+        }
     }
 }

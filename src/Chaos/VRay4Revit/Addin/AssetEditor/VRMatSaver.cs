@@ -33,23 +33,31 @@ namespace Chaos.VRay4Revit.Addin.AssetEditor
                     return false;
                 }
 
-                try
+                return SaveToFile(pluginWrapper, saveFileDialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Saves to the given file; returns false when the save throws.
+        /// </summary>
+        public static bool SaveToFile(VRayPluginWrapper pluginWrapper, string fileName)
+        {
+            try
+            {
+                // Every plugin is added before the single save call, so references between
+                // plugins resolve within the same file.
+                using (var structuredVRMat = new StructuredVRMat())
                 {
-                    // Every plugin is added before the single save call, so references between
-                    // plugins resolve within the same file.
-                    using (var structuredVRMat = new StructuredVRMat())
-                    {
-                        structuredVRMat.Add(pluginWrapper);
-                        structuredVRMat.save(saveFileDialog.FileName, 0);
-                        return true;
-                    }
+                    structuredVRMat.Add(pluginWrapper);
+                    structuredVRMat.save(fileName, 0);
+                    return true;
                 }
-                catch (Exception ex)
-                {
-                    VRayForRevitLog.Error(ex.Message);
-                    Journal.Log(ex);
-                    return false;
-                }
+            }
+            catch (Exception ex)
+            {
+                VRayForRevitLog.Error(ex.Message);
+                Journal.Log(ex);
+                return false;
             }
         }
 

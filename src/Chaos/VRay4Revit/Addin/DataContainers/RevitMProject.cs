@@ -409,10 +409,10 @@ namespace Chaos.VRay4Revit.Addin.DataContainers
             properties.Clear();
         }
 
-        public MProp GetDocProperty(string uniqueName, string readableName, string defaultValue, PropertyScope scope)
+        public MProp GetDocProperty(string key, string label, string defaultValue, PropertyScope scope)
         {
             // Returns null when a property with this name exists but is not an MProp.
-            var property = properties.SingleOrDefault(p => p.Source.UniqueName == uniqueName);
+            var property = properties.SingleOrDefault(p => p.Source.UniqueName == key);
             if (property != null)
             {
                 return property.Source as MProp;
@@ -421,8 +421,8 @@ namespace Chaos.VRay4Revit.Addin.DataContainers
             var propertyData = new PropertyData()
             {
                 Factory = PropertyFactoryType.MPropFactory,
-                Name = uniqueName,
-                ReadableName = readableName,
+                Name = key,
+                ReadableName = label,
                 Scope = scope,
                 Value = defaultValue,
             };

@@ -5,7 +5,6 @@ using System.Linq;
 using Autodesk.RevitAddIns;
 using Chaos.VRay4Revit.Addin.Properties;
 using Chaos.VRay4Revit.Addin.Utility;
-using Chaos.VRay4Revit.Common.Utility;
 using Microsoft.Win32;
 using static Chaos.VRay4Revit.Swarm.SwarmProxy;
 using static System.FormattableString;

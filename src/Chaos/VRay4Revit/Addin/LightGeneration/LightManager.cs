@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Lighting;
+using Autodesk.Revit.Utility;
 using Chaos.VRay4Revit.Addin.Extensions;
 
 namespace Chaos.VRay4Revit.Addin.LightGeneration

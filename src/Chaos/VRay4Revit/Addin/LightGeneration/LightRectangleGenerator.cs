@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB.Lighting;
 using Autodesk.Revit.Utility;
-using Chaos.VRay4Revit.Addin.DomainModel;
 using VRay;
 using VRay.Plugins;
 
@@ -86,7 +85,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
             {
                 newLight.Invisible = !LightObjectVisible;
                 newLight.VSize = 0.0164042f;
-                if (Distribution == DistributionType.UniDirectional)
+                if (Distribution == DistributionType.Spherical)
                 {
                     newLight.Directional = 0;
                     newLight.DoubleSided = true;
@@ -111,7 +110,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
                 newLight.VSize = length;
                 // Only unidirectional emits from both faces; hemispherical emits from one face,
                 // and any other distribution keeps the previous DoubleSided value.
-                if (Distribution == DistributionType.UniDirectional)
+                if (Distribution == DistributionType.Spherical)
                 {
                     newLight.DoubleSided = true;
                 }
@@ -130,7 +129,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
             // Both sizes are set to the same radius so the disc comes out round.
             newLight.USize = DiscRadius;
             newLight.VSize = DiscRadius;
-            if (Distribution == DistributionType.UniDirectional)
+            if (Distribution == DistributionType.Spherical)
             {
                 newLight.DoubleSided = true;
             }

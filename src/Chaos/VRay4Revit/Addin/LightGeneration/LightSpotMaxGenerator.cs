@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB.Lighting;
 using Autodesk.Revit.Utility;
-using Chaos.VRay4Revit.Addin.DomainModel;
 using VRay;
 
 namespace Chaos.VRay4Revit.Addin.LightGeneration

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using Autodesk.Revit.Utility;
-using Chaos.VRay4Revit.Addin.DataTypes;
 using Chaos.VRay4Revit.Addin.Extensions;
 using Chaos.VRay4Revit.Addin.Materials;
 using Chaos.VRay4Revit.Addin.Utility;

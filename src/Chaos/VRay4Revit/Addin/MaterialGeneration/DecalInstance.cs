@@ -129,7 +129,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
     /// (2,1),(4,1),(2,2) give U=(u-2)/2, V=v-1. Coincident corners make a length zero and the
     /// division produce non-finite values.
     /// </summary>
-    private Transform GetTransform()
+    private VRay.Transform GetTransform()
     {
       var recIx = bottomRight.U - bottomLeft.U;
       var recIy = bottomRight.V - bottomLeft.V;
@@ -148,7 +148,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
           new Vector(0, 0, 1)
       );
 
-      var outTm = new Transform(rotMatrix, rotMatrix * new Vector(-bottomLeft.U, -bottomLeft.V, 0));
+      var outTm = new VRay.Transform(rotMatrix, rotMatrix * new Vector(-bottomLeft.U, -bottomLeft.V, 0));
       return outTm;
     }
 

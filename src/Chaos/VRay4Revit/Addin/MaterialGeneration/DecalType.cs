@@ -80,7 +80,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
       if (cutoutMap != null)
       {
         // The cutout is a mask, so it is read in linear space; gamma would shift partial opacity.
-        cutoutMap.ColorSpace = BitmapColorSpaceType.Linear;
+        cutoutMap.ColorSpace = VRay.Plugins.BitmapBufferColorSpaceType.LINEAR;
         cutoutMap.TextureURepeat = false;
         cutoutMap.TextureVRepeat = false;
         CutoutMap = cutoutMap;

@@ -169,7 +169,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
         {
             // Zero image fade means the image contributes nothing, so the texture is not generated
             // at all and only the gamma-corrected colour is used.
-            if (DiffuseType == BrdfDiffuseType.Color || VRayForRevitExtensions.NearEqual(diffuseImageFade, 0.0))
+            if (DiffuseType == AssetPropertyType.Color || VRayForRevitExtensions.NearEqual(diffuseImageFade, 0.0))
             {
                 return ColorUtilities.CorrectGamma(DiffuseColor);
             }

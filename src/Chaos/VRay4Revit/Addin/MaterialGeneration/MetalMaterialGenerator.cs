@@ -305,7 +305,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
 
             // Backslashes become forward slashes before lookup. A null buffer means no bitmap, and
             // the method returns null without creating the TexBitmap.
-            BitmapBuffer bitmapBuffer = MaterialHelper.CreateOrResetBitmapBuffer(renderer, nameTexBitmap, quality, texPath.Replace("\\", "/"), VFBColorSpace.VFBColorSpace_sRGB, RenderLog);
+            BitmapBuffer bitmapBuffer = MaterialHelper.CreateOrResetBitmapBuffer(renderer, nameTexBitmap, quality, texPath.Replace("\\", "/"), BitmapBufferColorSpaceType.MONITOR_SRGB, RenderLog);
             if (bitmapBuffer == null)
             {
                 return null;

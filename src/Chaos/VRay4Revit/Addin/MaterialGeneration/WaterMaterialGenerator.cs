@@ -1,6 +1,6 @@
-using Autodesk.Revit.DB;
 using Chaos.VRay4Revit.Addin.Properties;
 using VRay;
+using VRay.Plugins;
 using Chaos.VRay4Revit.Addin.Materials;
 using Chaos.VRay4Revit.Addin.Utility;
 using Chaos.VRay4Revit.Addin.VRayOptions;

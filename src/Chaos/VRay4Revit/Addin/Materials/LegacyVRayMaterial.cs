@@ -5,8 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Autodesk.Revit.DB;
-using Chaos.VRay4Revit.Addin.GuiUtils;
-using Chaos.VRay4Revit.Addin.Interop.Scene;
 using TextBox = System.Windows.Controls.TextBox;
 
 namespace Chaos.VRay4Revit.Addin.Materials
@@ -364,7 +362,7 @@ namespace Chaos.VRay4Revit.Addin.Materials
         private void SetVrayMaterialSubMaterialName(VRay.Plugins.MtlVRmat vrmat)
         {
             if (vrmat == null) return;
-            var vrmatAsset = new VRay.VRMat(vrmat.Filename);
+            var vrmatAsset = new VRay.VRMat.StructuredVRMat(vrmat.Filename);
             try
             {
                 var materialList = vrmatAsset.GetMaterialList();

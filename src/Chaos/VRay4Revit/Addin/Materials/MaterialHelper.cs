@@ -233,7 +233,7 @@ namespace Chaos.VRay4Revit.Addin.Materials
     }
 
     public static Plugins.TexCombineColor CreateOrResetTexCombineColor(
-      VRayRenderer renderer,
+      this VRayRenderer renderer,
       string pluginNamePrefix,
       object texture,
       VRay.Color color,
@@ -272,31 +272,32 @@ namespace Chaos.VRay4Revit.Addin.Materials
       VRayRenderer renderer,
       Plugins.Plugin brdf,
       object bumpMapTexture,
-      int bumpPluginMapType,
-      object bumpAmountTexture,
-      float bumpAmount,
-      float bumpmapNormalScale)
+      int bumpMapType = 0,
+      object bumpAmountTexture = null,
+      float? bumpAmount = null,
+      float bumpMapNormalScale = 1f)
     {
       if (bumpMapTexture == null)
         return (Plugins.BRDFBump) null;
       // The bump wraps brdf and is keyed on its name, so each BRDF has at most one bump plugin.
       Plugins.BRDFBump orCreatePlugin = renderer.GetOrCreatePlugin<Plugins.BRDFBump>(brdf.GetName() + "_Bump");
-      if (bumpPluginMapType == 0)
+      if (bumpMapType == 0)
       {
         // Map type 0 uses either the amount texture or the fixed bumpAmount as the multiplier, and
-        // a texture wins over the number. Map type 1 uses NormalMapMult instead.
+        // a texture wins over the number (without either, the normal scale). Map type 1 uses
+        // NormalMapMult instead.
         if (bumpAmountTexture != null)
           orCreatePlugin.BumpTexMultTex = bumpAmountTexture;
         else
-          orCreatePlugin.BumpTexMultTex = (object) bumpAmount;
+          orCreatePlugin.BumpTexMultTex = (object) (bumpAmount ?? bumpMapNormalScale);
         orCreatePlugin.MapType = 0;
       }
       orCreatePlugin.BumpTexColor = bumpMapTexture;
       orCreatePlugin.BaseBrdf = (Plugins.IPluginRef) brdf;
-      if (bumpPluginMapType == 1)
+      if (bumpMapType == 1)
       {
         orCreatePlugin.MapType = 1;
-        orCreatePlugin.NormalMapMult = bumpmapNormalScale;
+        orCreatePlugin.NormalMapMult = bumpMapNormalScale;
       }
       return orCreatePlugin;
     }
@@ -306,9 +307,9 @@ namespace Chaos.VRay4Revit.Addin.Materials
       VRaySceneQuality quality,
       Plugins.BRDFVRayMtl brdf,
       TextureGenerator glossinessTextureGenerator,
-      bool invertTexture,
-      object textureColorOffset,
-      double glossinessAmount,
+      bool invertTexture = false,
+      object textureColorOffset = null,
+      double glossinessAmount = 1.0,
       bool setReflectGlossiness = true,
       bool setHilightGlossiness = true,
       bool setRefractGlossiness = true,

@@ -1,4 +1,3 @@
-using Chaos.VRay4Revit.Addin.Options;
 using Chaos.VRay4Revit.Addin.Utility;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Events;
@@ -13,14 +12,11 @@ using Chaos.VRay4Revit.Addin.Extensions;
 using Chaos.VRay4Revit.Addin.Utility.Logging;
 using Chaos.VRay4Revit.Addin.VRayOptions;
 using VRay;
-using VRayRPC;
 using ElementExtensions = Chaos.VRay4Revit.Addin.Extensions.RevitExtensions;
 using Tuple2 = System.Tuple<Chaos.VRay4Revit.Addin.Export.Polymesh.VRayTexturedPolymesh, Autodesk.Revit.DB.Transform>;
 using Chaos.VRay4Revit.Addin.Materials;
 using Chaos.VRay4Revit.Addin.Export.Polymesh;
 using Chaos.VRay4Revit.Addin.DataContainers;
-using VRay.Proxy.Arguments;
-using VRayInstance = Chaos.VRay4Revit.Addin.DataContainers.VRayInstance;
 
 namespace Chaos.VRay4Revit.Addin.Models
 {

@@ -1,15 +1,11 @@
 using Autodesk.Revit.DB;
 using Chaos.VRay4Revit.Addin.Extensions;
-using Chaos.VRay4Revit.Addin.Extern;
-using Chaos.VRay4Revit.Addin.Properties;
 using Google.Protobuf;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using VRay;
-using VRay.Proto;
-using VRay.Proto.Presets;
 
 namespace Chaos.VRay4Revit.Addin.Models
 {

@@ -14,7 +14,6 @@ using Chaos.VRay4Revit.Addin.Utility;
 using FreeImageAPI;
 using VRay;
 using VRay.Plugins;
-using VSProjectSettings;
 
 namespace Chaos.VRay4Revit.Addin.Models
 {

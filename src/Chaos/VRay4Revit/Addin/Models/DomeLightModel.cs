@@ -4,7 +4,6 @@ using System.Globalization;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Extensions;
 using Chaos.VRay4Revit.Addin.Utility;
-using Chaos.VRay4Revit.Forms;
 using VRay;
 using VRay.Plugins;
 
@@ -421,7 +420,7 @@ namespace Chaos.VRay4Revit.Addin.Models
 
             var flipProperty = project.GetDocProperty(key: "domeLightFlipImageVertical", label: "Dome Light HDR Flip Vertical", defaultValue: bool.FalseString,
                                                       scope: PropertyScope.Environment);
-            if (bool.TryParse(s: flipProperty.Value, result: out bool flipValue))
+            if (bool.TryParse(value: flipProperty.Value, result: out bool flipValue))
             {
                 DomeLightFlipVertical = flipValue;
             }
@@ -429,7 +428,7 @@ namespace Chaos.VRay4Revit.Addin.Models
             flipProperty = project.GetDocProperty(key: "domeLightFlipImageHorizontal", label: "Dome Light HDR Flip Horizontal",
                                                   defaultValue: bool.FalseString,
                                                   scope: PropertyScope.Environment);
-            if (bool.TryParse(s: flipProperty.Value, result: out flipValue))
+            if (bool.TryParse(value: flipProperty.Value, result: out flipValue))
             {
                 DomeLightFlipHorizontal = flipValue;
             }
@@ -654,7 +653,7 @@ namespace Chaos.VRay4Revit.Addin.Models
         {
             // Only a change of the right direction matters, because the vertical rotation axis
             // comes from it.
-            if (e.PropertyName == nameof(CameraOptions.ViewRightDirection))
+            if (e.PropertyName == nameof(CameraModel.ViewRightDirection))
             {
                 ApplyUpdateProperty(updateAction: SetUVWMatrix);
             }

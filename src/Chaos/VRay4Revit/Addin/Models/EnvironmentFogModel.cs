@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using Chaos.VRay4Revit.Addin.BatchRender;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Extensions;
-using Chaos.VRay4Revit.Addin.Utilities;
 using VRay;
 using VRay.Plugins;
 using ModuleType = VRay.Plugins.ModuleType;

@@ -10,7 +10,6 @@ namespace Chaos.VRay4Revit.Addin.Models
     using Chaos.VRay4Revit.Addin.VRayOptions;
     using Interfaces;
     using MaterialGeneration;
-    using V4RCore;
     using VRay.Plugins;
 
     public sealed class MaterialMapModel : MaterialSelectorModelBase, IMProp, IHaveKey<string>

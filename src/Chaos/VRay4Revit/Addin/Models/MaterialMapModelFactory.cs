@@ -4,7 +4,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.Utility;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Materials;
-using static Chaos.VRay4Revit.Addin.Models.Sharing.PropertyImporter;
 using System.Globalization;
 using VRay;
 using Chaos.VRay4Revit.Addin.Models.Sharing;

@@ -1,6 +1,5 @@
 using System;
 using Chaos.VRay4Revit.Addin.Materials;
-using Chaos.VRay4Revit.Addin.Log;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using System.ComponentModel;
 using Chaos.VRay4Revit.Addin.Utility;

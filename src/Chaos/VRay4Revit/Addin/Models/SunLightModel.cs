@@ -207,7 +207,7 @@ namespace Chaos.VRay4Revit.Addin.Models
                 renderer.DeletePlugin(sun);
             }
 
-            if (options.EnvironmentOptions.EnvironmentType != EnvironmentType.SunLight)
+            if (options.EnvironmentOptions.EnvironmentType != EnvironmentType.Sun)
             {
                 return;
             }

@@ -1,5 +1,4 @@
 using Chaos.VRay4Revit.Swarm;
-using Chaos.VRay4Revit.Swarm.SwarmProxy;
 
 namespace Chaos.VRay4Revit.Addin.Swarm
 {

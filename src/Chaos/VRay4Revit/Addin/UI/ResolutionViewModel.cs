@@ -177,7 +177,7 @@ namespace Chaos.VRay4Revit.Addin.UI
         /// current ratio has at least one.
         /// </summary>
         public bool HasResolutionPresets => resolutionPresets.Any(p => p.RatioMode == RatioMode) 
-            && (CameraMode == VRayCameraMode.Default || CameraMode == VRayCameraMode.Orthogonal);
+            && (CameraMode == VRayCameraMode.Standard || CameraMode == VRayCameraMode.Orthogonal);
 
         public ResolutionPresetModel ResolutionPreset
         {
@@ -240,7 +240,7 @@ namespace Chaos.VRay4Revit.Addin.UI
             // The DPI enum's integer value is used as dots per inch. For example, 3000 px at 300
             // DPI gives "10.00 ''" or "254.00 mm". "N2" adds group separators, so a value like
             // 1354.67 is shown as "1,354.67".
-            get => PrinterUnit == VRayResolutionPrinterUnit.Inch
+            get => PrinterUnit == VRayResolutionPrinterUnit.Inches
                 ? ((float) Width / (int) DPIType).ToString("N2", CultureInfo.InvariantCulture) + " ''"
                 : ((float) Width / (int) DPIType * 25.4f).ToString("N2", CultureInfo.InvariantCulture) + " mm";
             set
@@ -257,7 +257,7 @@ namespace Chaos.VRay4Revit.Addin.UI
 
                 // Convert.ToInt32 rounds to the nearest integer, ties to even. For example, 254 mm
                 // at 300 DPI gives 254 / 25.4 × 300 = 3000 px.
-                var widthInUnit = Convert.ToInt32((PrinterUnit == VRayResolutionPrinterUnit.Inch
+                var widthInUnit = Convert.ToInt32((PrinterUnit == VRayResolutionPrinterUnit.Inches
                     ? widthValueInUnit
                     : widthValueInUnit / 25.4f) * (int) DPIType);
                 Width = widthInUnit;
@@ -266,7 +266,7 @@ namespace Chaos.VRay4Revit.Addin.UI
 
         public string PrinterHeight
         {
-            get => PrinterUnit == VRayResolutionPrinterUnit.Inch
+            get => PrinterUnit == VRayResolutionPrinterUnit.Inches
                 ? ((float) Height / (int) DPIType).ToString("N2", CultureInfo.InvariantCulture) + " ''"
                 : ((float) Height / (int) DPIType * 25.4f).ToString("N2", CultureInfo.InvariantCulture) + " mm";
             set
@@ -278,7 +278,7 @@ namespace Chaos.VRay4Revit.Addin.UI
                     return;
                 }
 
-                var heightInUnit = Convert.ToInt32((PrinterUnit == VRayResolutionPrinterUnit.Inch
+                var heightInUnit = Convert.ToInt32((PrinterUnit == VRayResolutionPrinterUnit.Inches
                     ? heightValueInUnit
                     : heightValueInUnit / 25.4f) * (int) DPIType);
                 Height = heightInUnit;

@@ -4,7 +4,6 @@ using Xceed.Wpf.Toolkit.PropertyGrid;
 using Chaos.VRay4Revit.Addin.ExtensibleStorage;
 using Chaos.VRay4Revit.Addin.Models.Sharing;
 using Chaos.VRay4Revit.Addin.DataContainers;
-using Chaos.VRay4Revit.Addin.Logger;
 
 namespace Chaos.VRay4Revit.Addin.UI
 {

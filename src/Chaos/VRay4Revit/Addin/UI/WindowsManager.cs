@@ -70,6 +70,8 @@ namespace Chaos.VRay4Revit.Addin.UI
                 }
             }
         }
+        internal void CloseAllPopupWindows(RenderOptions refProject) => CloseAllPopupWindows(false, refProject);
+
         internal void ClosePopupWindow(WindowType windowType, RenderOptions context)
         {
             if (context == null || !openWindowsList.ContainsKey(context)) return;

@@ -17,5 +17,8 @@ namespace Chaos.VRay4Revit.Addin.Utility
 			if (!Enum.TryParse(value, ignoreCase, out TEnum result)) return defaultValue;
 			return result;
 		}
+
+		public static TEnum ParseEnum<TEnum>(this string value, TEnum defaultValue)
+			where TEnum : struct, IComparable, IFormattable, IConvertible => ParseEnum(value, true, defaultValue);
 	}
 }

@@ -10,7 +10,7 @@ namespace Chaos.VRay4Revit.Addin.Export.Instances
    /// </summary>
    public struct VRayTransformedGeometryNode
    {
-      public VRayTransformedGeometryNode(GeomStaticMesh geometry, MaterialPlugin material, Transform transform, Func<string> nodeNameFunc)
+      public VRayTransformedGeometryNode(GeomStaticMesh geometry, MaterialPlugin material, Autodesk.Revit.DB.Transform transform, Func<string> nodeNameFunc)
       {
          this.geometry = geometry;
          this.material = material;
@@ -20,12 +20,12 @@ namespace Chaos.VRay4Revit.Addin.Export.Instances
 
       public GeomStaticMesh Geometry => geometry;
       public MaterialPlugin Material => material;
-      public Transform Transform => transform;
+      public Autodesk.Revit.DB.Transform Transform => transform;
       public string NodeName => nodeNameFunc();
 
       private readonly GeomStaticMesh geometry;
       private readonly MaterialPlugin material;
-      private readonly Transform transform;
+      private readonly Autodesk.Revit.DB.Transform transform;
       private readonly Func<string> nodeNameFunc;
    }
 }

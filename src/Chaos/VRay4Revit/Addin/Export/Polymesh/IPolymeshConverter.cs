@@ -1,5 +1,3 @@
-using VRay.Polymesh;
-
 namespace Chaos.VRay4Revit.Addin.Export.Polymesh
 {
     /// <summary>

@@ -3,7 +3,6 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
 using Chaos.VRay4Revit.Addin;
-using Chaos.VRay4Revit.Addin.Exceptions;
 
 namespace Chaos.VRay4Revit.Addin.UI.Camera
 {

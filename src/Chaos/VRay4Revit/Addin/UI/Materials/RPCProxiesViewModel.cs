@@ -2,8 +2,6 @@ using Autodesk.Revit.DB;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Extensions;
 using Chaos.VRay4Revit.Addin.Models;
-using Chaos.VRay4Revit.Addin.UI.Settings;
-using Chaos.VRay4Revit.Addin.Utilitiy;
 using Chaos.VRay4Revit.Addin.Utility;
 using System;
 using System.Collections;

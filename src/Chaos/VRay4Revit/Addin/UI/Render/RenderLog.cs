@@ -1,9 +1,10 @@
-namespace Chaos.VRay4Revit.Addin.UI.Render
+namespace Chaos.VRay4Revit.Addin
 {
 	using System.Collections.ObjectModel;
 	using System.Globalization;
 
 	using Chaos.VRay4Revit.Addin.Models;
+	using Chaos.VRay4Revit.Addin.UI.Render;
 
 	/// <summary>
 	/// Collects render messages for display, writes each to the add-in log and raises an event for

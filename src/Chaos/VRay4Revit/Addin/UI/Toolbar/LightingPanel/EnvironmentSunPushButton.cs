@@ -2,7 +2,6 @@ using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Chaos.VRay4Revit.Addin.Models;
-using Chaos.VRay4Revit.Addin.UI.Dialogs;
 
 namespace Chaos.VRay4Revit.Addin.UI.Toolbar.LightingPanel
 {

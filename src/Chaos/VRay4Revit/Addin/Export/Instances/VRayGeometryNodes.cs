@@ -1,0 +1,12 @@
+// Written for the add-in (missing from the first commit): the cached nodes of one instance.
+using System.Collections.Generic;
+
+namespace Chaos.VRay4Revit.Addin.Export.Instances
+{
+   /// <summary>
+   /// Geometry and material pairs in the order they were added.
+   /// </summary>
+   public class VRayGeometryNodes : List<VRayGeometryNode>
+   {
+   }
+}

@@ -1,0 +1,18 @@
+// Written for the add-in (missing from the first commit): event data of a changed value.
+using System;
+
+namespace Chaos.VRay4Revit.Addin
+{
+	public class ValueChangedEventArgs<T> : EventArgs
+	{
+		public ValueChangedEventArgs(T oldValue, T newValue)
+		{
+			OldValue = oldValue;
+			NewValue = newValue;
+		}
+
+		public T OldValue { get; }
+
+		public T NewValue { get; }
+	}
+}
