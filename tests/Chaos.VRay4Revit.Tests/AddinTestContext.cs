@@ -9,6 +9,9 @@ using Chaos.VRay4Revit.Addin;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.UI;
 
+// The add-in keeps process-wide state (AppGlobals.Instance, the config file), so tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Chaos.VRay4Revit.Tests
 {
     /// <summary>
