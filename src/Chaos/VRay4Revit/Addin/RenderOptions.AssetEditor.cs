@@ -43,11 +43,14 @@ namespace Chaos.VRay4Revit.Addin
         }
 
         /// <summary>
-        /// An unknown plugin keeps its old name, which the server reports as a failure.
+        /// An unknown plugin, or a taken name without generateUniqueName, keeps the old name, which
+        /// the server reports as a failure (the collection would make the taken name unique).
         /// </summary>
         public string RenamePlugin(string oldName, string newName, bool generateUniqueName)
         {
-            return MaterialPlugins.ContainsKey(oldName) ? MaterialPlugins.RenamePlugin(oldName, newName, generateUniqueName) : oldName;
+            if (!MaterialPlugins.ContainsKey(oldName) || (!generateUniqueName && MaterialPlugins.ContainsKey(newName)))
+                return oldName;
+            return MaterialPlugins.RenamePlugin(oldName, newName, generateUniqueName);
         }
 
         public void SetParam(VRayPluginParameter parameter)
