@@ -114,7 +114,7 @@ namespace Autodesk.Revit.UI
     public void RaiseIdling()
     {
       ExternalEvent.RunPending(UIApplication);
-      Idling?.Invoke(this, new IdlingEventArgs());
+      Idling?.Invoke(UIApplication, new IdlingEventArgs());
     }
 
     /// <summary>Raises DocumentClosing; unless a handler cancels, the document is closed in the UI. Returns whether it closed.</summary>
