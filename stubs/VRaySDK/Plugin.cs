@@ -98,8 +98,16 @@ namespace VRay.Plugins
         object ParseOutputRef(string s)
         {
             var i = s.IndexOf("::", StringComparison.Ordinal);
+            if (i < 0) return null;
             var p = renderer.GetPlugin(s.Substring(0, i));
             return p == null ? null : new PluginOutput(p, s.Substring(i + 2));
+        }
+
+        static object ParseLiteral(string s)
+        {
+            if (s.StartsWith("AColor(", StringComparison.Ordinal)) return AColor.FromString(s);
+            if (s.StartsWith("Color(", StringComparison.Ordinal)) return Color.FromString(s);
+            return float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out var f) ? (object)f : null;
         }
 
         object ParseText(string s, Type t)
@@ -118,7 +126,8 @@ namespace VRay.Plugins
                 if (t == typeof(Matrix)) return Matrix.FromString(s);
                 if (t == typeof(Transform)) return Transform.FromString(s);
                 if (typeof(Plugin).IsAssignableFrom(t)) return renderer.GetPlugin(s);
-                if (t == typeof(object)) return (object)ParseOutputRef(s) ?? renderer.GetPlugin(s) ?? (object)s;
+                // A texture-or-value parameter takes a colour or number written as text, else a plugin output or plugin.
+                if (t == typeof(object)) return ParseLiteral(s) ?? ParseOutputRef(s) ?? renderer.GetPlugin(s) ?? (object)s;
             }
             catch (FormatException) { return ParseOutputRef(s); }
             return null;

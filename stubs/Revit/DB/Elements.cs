@@ -37,7 +37,10 @@ namespace Autodesk.Revit.DB
 
     public Document Document { get; internal set; }
     public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
-    public string UniqueId { get; internal set; } = Guid.NewGuid().ToString();
+    // The host's form: a GUID, a hyphen and the element id as 8 hex digits (the id is known once the element is added).
+    readonly string episode = Guid.NewGuid().ToString();
+    string uniqueId;
+    public string UniqueId { get => uniqueId ?? episode + "-" + Id.IntegerValue.ToString("x8"); internal set => uniqueId = value; }
     public virtual string Name { get; set; } = "";
     public Category Category { get; internal set; }
     public DesignOption DesignOption { get; internal set; }

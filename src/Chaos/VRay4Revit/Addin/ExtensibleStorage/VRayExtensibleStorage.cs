@@ -70,14 +70,17 @@ namespace Chaos.VRay4Revit.Addin.ExtensibleStorage
         public IBatchTransaction BatchTransaction { get; private set; }
 
         /// <summary>
-        /// True once the project's settings were saved into the document.
+        /// True once the project's settings live in the document: as marked by SaveMigratedAsync,
+        /// or, without a mark, when the document holds settings.
         /// </summary>
         public bool Migrated
         {
             get
             {
                 var element = Find(ProjectSchema).FirstOrDefault();
-                return element != null && bool.TryParse(element.GetEntity(ProjectSchema).Get<string>("Migrated"), out var migrated) && migrated;
+                if (element == null)
+                    return Find(PropertySchema).Count > 0;
+                return bool.TryParse(element.GetEntity(ProjectSchema).Get<string>("Migrated"), out var migrated) && migrated;
             }
         }
 

@@ -259,13 +259,22 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
 
             if (refractionCoefficient != null)
             {
-                // The IOR is set only when refraction is active. Otherwise the base class decides
-                // both the refraction and the IOR.
-                brdf.RefractIor = new Color((float)refractionIndexAmount, (float)refractionIndexAmount, (float)refractionIndexAmount);
                 return TintTexture(renderer, refractionCoefficient, "TintedRefract");
             }
 
             return base.GetRefract(renderer, quality, brdf);
+        }
+
+        protected override void GenerateIor(BRDFVRayMtl brdf)
+        {
+            base.GenerateIor(brdf);
+
+            // The asset's refraction index applies only when refraction is active (see
+            // GetRefract). It is set here because GenerateIor runs after GetRefract.
+            if (transparencyTextureGenerator != null || transparencyAmount > 0)
+            {
+                brdf.RefractIor = new Color((float)refractionIndexAmount, (float)refractionIndexAmount, (float)refractionIndexAmount);
+            }
         }
 
         protected override void GenerateTranslucency(VRayRenderer renderer, VRayOptions.VRaySceneQuality quality, BRDFVRayMtl brdf)

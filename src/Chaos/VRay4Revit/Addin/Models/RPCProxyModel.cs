@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Autodesk.Revit.DB;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Utility.Logging;
@@ -189,113 +190,41 @@ namespace Chaos.VRay4Revit.Addin.Models
             }
         }
 
-        public float Scale
-        {
-            get => scale;
-            set
-            {
-                if (scale == value) return;
-                scale = value;
-                OnPropertyChanged();
-                PushUpdate();
-            }
-        }
+        public float Scale { get => scale; set => SetAndUpdate(ref scale, value); }
 
-        public float MaxScale
-        {
-            get => maxScale;
-            set
-            {
-                if (maxScale == value) return;
-                maxScale = value;
-                OnPropertyChanged();
-                PushUpdate();
-            }
-        }
+        public float MaxScale { get => maxScale; set => SetAndUpdate(ref maxScale, value); }
 
         /// <summary>
         /// Rotation about the up axis, in degrees.
         /// </summary>
-        public int Rotation
-        {
-            get => rotation;
-            set
-            {
-                if (rotation == value) return;
-                rotation = value;
-                OnPropertyChanged();
-                PushUpdate();
-            }
-        }
+        public int Rotation { get => rotation; set => SetAndUpdate(ref rotation, value); }
 
-        public int MaxRotation
-        {
-            get => maxRotation;
-            set
-            {
-                if (maxRotation == value) return;
-                maxRotation = value;
-                OnPropertyChanged();
-                PushUpdate();
-            }
-        }
+        public int MaxRotation { get => maxRotation; set => SetAndUpdate(ref maxRotation, value); }
 
         /// <summary>
         /// When set, each instance gets a scale in [Scale, MaxScale] and a rotation in
         /// [Rotation, MaxRotation], drawn from FamilyRandomSeed and the instance's node name.
         /// </summary>
-        public bool Randomize
-        {
-            get => randomize;
-            set
-            {
-                if (randomize == value) return;
-                randomize = value;
-                OnPropertyChanged();
-                PushUpdate();
-            }
-        }
+        public bool Randomize { get => randomize; set => SetAndUpdate(ref randomize, value); }
 
-        public int FamilyRandomSeed
-        {
-            get => familyRandomSeed;
-            set
-            {
-                if (familyRandomSeed == value) return;
-                familyRandomSeed = value;
-                OnPropertyChanged();
-                PushUpdate();
-            }
-        }
+        public int FamilyRandomSeed { get => familyRandomSeed; set => SetAndUpdate(ref familyRandomSeed, value); }
 
         /// <summary>
         /// Swaps the file's Y-up axes to the host's Z-up.
         /// </summary>
-        public bool FlipAxis
-        {
-            get => flipAxis;
-            set
-            {
-                if (flipAxis == value) return;
-                flipAxis = value;
-                OnPropertyChanged();
-                PushUpdate();
-            }
-        }
+        public bool FlipAxis { get => flipAxis; set => SetAndUpdate(ref flipAxis, value); }
 
         /// <summary>
         /// Whether the lights of a .vrscene file are rendered.
         /// </summary>
-        public bool LightsEnabled
+        public bool LightsEnabled { get => lightsEnabled; set => SetAndUpdate(ref lightsEnabled, value); }
+
+        private void SetAndUpdate<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
-            get => lightsEnabled;
-            set
-            {
-                if (lightsEnabled == value) return;
-                lightsEnabled = value;
-                OnPropertyChanged();
-                PushUpdate();
-            }
+            if (Equals(field, value)) return;
+            field = value;
+            OnPropertyChanged(propertyName);
+            PushUpdate();
         }
 
         #region IMProp

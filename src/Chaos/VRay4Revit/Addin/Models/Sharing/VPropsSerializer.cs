@@ -64,7 +64,8 @@ namespace Chaos.VRay4Revit.Addin.Models.Sharing
             var directory = Path.GetDirectoryName(Path.GetFullPath(fileName));
             if (!string.IsNullOrEmpty(directory))
                 Directory.CreateDirectory(directory);
-            document.Save(fileName);
+            using (var stream = File.Create(fileName))
+                document.Save(stream);
         }
 
         /// <summary>
@@ -76,7 +77,9 @@ namespace Chaos.VRay4Revit.Addin.Models.Sharing
             if (!File.Exists(path))
                 throw new FileNotFoundException("Settings file not found", path);
 
-            return FromXml(XDocument.Load(path));
+            // Read through a stream: XDocument.Load(string) would take the path for a URI.
+            using (var stream = File.OpenRead(path))
+                return FromXml(XDocument.Load(stream));
         }
 
         internal static XDocument ToXml(IEnumerable<PropertyData> props)
