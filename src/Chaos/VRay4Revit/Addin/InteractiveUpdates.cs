@@ -330,7 +330,7 @@ namespace Chaos.VRay4Revit.Addin
             Start();
             renderer.Vfb.Shown = true;
             renderer.Vfb.EnableProgressBar(true);
-            //TEMP WindowsManager.Instance.ClosePopupWindow(WindowType.SelectedView, renderOptions);
+            WindowsManager.Instance.ClosePopupWindow(WindowType.SelectedView, renderOptions);
             var renderViewHandle = renderer.Vfb.GetWindowHandle();
             NativeApi.SetForegroundWindowAndRestore(renderViewHandle);
             if (renderer.GetDREnabled())
