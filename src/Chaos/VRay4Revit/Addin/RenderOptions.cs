@@ -359,11 +359,12 @@ namespace Chaos.VRay4Revit.Addin
 
         /// <summary>
         /// The progress window is a window of the host's UI thread, while render events come from
-        /// the renderer's thread, so it is opened through the dispatcher.
+        /// the renderer's thread, so it is opened through the dispatcher. The overload with an
+        /// explicit priority is the one Mono's dispatcher implements.
         /// </summary>
         public void OpenRenderProgress(bool keepOpen)
         {
-            dispatcher.BeginInvoke(new Action(() =>
+            dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
             {
                 if (!keepOpen)
                     WindowsManager.Instance.ClosePopupWindow(WindowType.Progress, this);
@@ -373,7 +374,7 @@ namespace Chaos.VRay4Revit.Addin
 
         public void ToggleRenderProgress()
         {
-            dispatcher.BeginInvoke(new Action(() =>
+            dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
             {
                 if (WindowsManager.Instance.OpenWindow(WindowType.Progress, this) == null)
                     WindowsManager.Instance.ClosePopupWindow(WindowType.Progress, this);

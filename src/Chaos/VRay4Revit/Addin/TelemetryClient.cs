@@ -194,9 +194,11 @@ namespace Chaos.VRay4Revit.Addin
                     return;
                 }
 
+                // The messages are built now, from the state at the event; only the sending waits.
+                var payload = messages().ToList();
                 lock (sendLock)
                 {
-                    lastSend = lastSend.ContinueWith(_ => Post(address, eventName, messages), TaskScheduler.Default);
+                    lastSend = lastSend.ContinueWith(_ => Post(address, eventName, payload), TaskScheduler.Default);
                 }
             }
             catch (Exception e)
@@ -205,14 +207,14 @@ namespace Chaos.VRay4Revit.Addin
             }
         }
 
-        private static void Post(string address, string eventName, Func<IEnumerable<IMessage>> messages)
+        private static void Post(string address, string eventName, IEnumerable<IMessage> messages)
         {
             try
             {
                 byte[] body;
                 using (var stream = new MemoryStream())
                 {
-                    foreach (var message in messages())
+                    foreach (var message in messages)
                         message.WriteDelimitedTo(stream);
                     body = stream.ToArray();
                 }
