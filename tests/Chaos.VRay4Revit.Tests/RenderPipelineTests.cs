@@ -217,6 +217,59 @@ namespace Chaos.VRay4Revit.Tests
         }
 
         [Fact]
+        public void SelectedViewIsTheOneExportedAndTheRibbonHearsOfTheChange()
+        {
+            var document = AddinTestContext.OpenScene("two-views.scene.json");
+            using (var options = new RenderOptions(document) { RenderEngineMode = VRayRenderEngineMode.Export })
+            {
+                var changed = new List<string>();
+                options.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+                Assert.Equal(new[] { "{3D}", "Back" }, options.AllViews.Select(v => v.ToString()));
+
+                options.SelectedView = options.AllViews[1];
+                Render(options, document);
+
+                Assert.Contains(nameof(RenderOptions.SelectedView), changed);
+                var scene = ParseVRScene(File.ReadAllText(Path.ChangeExtension(document.PathName, ".vrscene")));
+                Assert.Equal(new[] { 0.0, 20, 6 }, Numbers(scene["RenderView RenderView"]["transform"]).Skip(9));
+            }
+        }
+
+        [Fact]
+        public void SwarmToggleIsKeptOnTheProjectAndItsNodesComeFromTheSwarmServer()
+        {
+            var server = new Stubs.SwarmServer().Start();
+            server.Nodes.Add(new Stubs.SwarmNode { hostname = "a", tags = new[] { "gpu", "office" }, cpuCount = 8, gpuCount = 1, cpuUtilization = 20 });
+            server.Nodes.Add(new Stubs.SwarmNode { hostname = "b", tags = new[] { "office" }, cpuCount = 4, cpuUtilization = 60 });
+            var document = AddinTestContext.OpenScene(Scene);
+            try
+            {
+                using (var options = new RenderOptions(document))
+                {
+                    var swarm = options.SwarmModel;
+                    var changed = new List<string>();
+                    swarm.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+                    var enabled = swarm.SwarmEnabled;
+                    swarm.SwarmEnabled = !swarm.SwarmEnabled;
+                    swarm.UseAutoDiscovery = false;
+                    swarm.MasterNodeIPAddress = "127.0.0.1:" + server.Port;
+
+                    Assert.Contains(nameof(SwarmModel.SwarmEnabled), changed);
+                    Assert.Equal((!enabled).ToString(), options.project.GetDocProperty("swarmEnabled", "Swarm Enabled", "", Chaos.VRay4Revit.Addin.DataContainers.PropertyScope.Swarm).Value);
+                    var tags = swarm.GetAllNodeTags().Result.ToDictionary(t => t.TagName);
+                    Assert.Equal(2, tags["office"].TotalNodeCount);
+                    Assert.Equal(12, tags["office"].TotalCpuCount);
+                    Assert.Equal(40, tags["office"].AverageCpuUtilization);
+                    Assert.Equal(1, tags["gpu"].TotalGpuCount);
+                }
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
         public void RenderWithoutA3DViewFailsWithALoggedError()
         {
             var document = AddinTestContext.OpenScene("render-no-3d-view.scene.json");
