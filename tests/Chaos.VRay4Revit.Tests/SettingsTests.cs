@@ -73,6 +73,8 @@ namespace Chaos.VRay4Revit.Tests
 
                 Assert.Equal("1500", Stored(to, Width));
                 Assert.Equal("Custom", Stored(to, RatioMode));
+                Assert.Equal(1500, to.ResolutionModel.Width);
+                Assert.Equal(targetHeight, to.ResolutionModel.Height);
                 foreach (var kept in notChosen)
                     Assert.Equal(kept.Value, Stored(to, kept.Key));
             }

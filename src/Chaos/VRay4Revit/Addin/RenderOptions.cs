@@ -183,6 +183,14 @@ namespace Chaos.VRay4Revit.Addin
             SwarmModel.Init();
             EnvironmentOptions.Init();
             Channels.Init();
+            // The resolution model reads the document only when it is made; values loaded or
+            // imported later reach it through its setters.
+            if (project.TryGetProperty("ResolutionRatioMode", out var ratioMode) && Enum.TryParse(ratioMode.ToSerializableString(), out VRayResolutionRatio ratio))
+                ResolutionModel.RatioMode = ratio;
+            if (project.TryGetProperty("customResolutionWidth", out var width) && int.TryParse(width.ToSerializableString(), out int imageWidth))
+                ResolutionModel.Width = imageWidth;
+            if (project.TryGetProperty("customResolutionHeight", out var height) && int.TryParse(height.ToSerializableString(), out int imageHeight))
+                ResolutionModel.Height = imageHeight;
             OnPropertyChanged(nameof(RenderEngineMode));
             OnPropertyChanged(nameof(SelectedQuality));
             OnPropertyChanged(nameof(UseArtificialLights));
