@@ -60,7 +60,7 @@ namespace Chaos.VRay4Revit.Addin
         /// </summary>
         public VRayCameraMode Mode
         {
-            get => IsOrthographicView ? VRayCameraMode.Orthogonal : GetEnum("cameraMode", "Camera Mode", VRayCameraMode.Standard);
+            get => IsOrthographicView ? VRayCameraMode.Orthogonal : GetValue("cameraMode", "Camera Mode", VRayCameraMode.Standard);
             set => SetValue("cameraMode", "Camera Mode", value.ToString(), VRayCameraMode.Standard.ToString());
         }
 
@@ -70,19 +70,19 @@ namespace Chaos.VRay4Revit.Addin
 
         public bool Stereo
         {
-            get => GetBool("cameraStereo", "Camera Stereo", false);
+            get => GetValue("cameraStereo", "Camera Stereo", false);
             set => SetValue("cameraStereo", "Camera Stereo", ToText(value), bool.FalseString);
         }
 
         public VRayCameraStereoLayout StereoLayout
         {
-            get => GetEnum("cameraStereoLayout", "Camera Stereo Layout", VRayCameraStereoLayout.SideBySide);
+            get => GetValue("cameraStereoLayout", "Camera Stereo Layout", VRayCameraStereoLayout.SideBySide);
             set => SetValue("cameraStereoLayout", "Camera Stereo Layout", value.ToString(), VRayCameraStereoLayout.SideBySide.ToString());
         }
 
         public bool AutoExposure
         {
-            get => GetBool("cameraAutoExposure", "Camera Auto Exposure", true);
+            get => GetValue("cameraAutoExposure", "Camera Auto Exposure", true);
             set => SetValue("cameraAutoExposure", "Camera Auto Exposure", ToText(value), bool.TrueString);
         }
 
@@ -91,13 +91,13 @@ namespace Chaos.VRay4Revit.Addin
         /// </summary>
         public float Exposure
         {
-            get => GetFloat("cameraExposure", "Camera Exposure", 14f);
+            get => GetValue("cameraExposure", "Camera Exposure", 14f);
             set => SetValue("cameraExposure", "Camera Exposure", ToText(value), "14");
         }
 
         public bool AutoWhiteBalance
         {
-            get => GetBool("cameraAutoWhiteBalance", "Camera Auto White Balance", false);
+            get => GetValue("cameraAutoWhiteBalance", "Camera Auto White Balance", false);
             set => SetValue("cameraAutoWhiteBalance", "Camera Auto White Balance", ToText(value), bool.FalseString);
         }
 
@@ -106,7 +106,7 @@ namespace Chaos.VRay4Revit.Addin
         /// </summary>
         public float WhiteBalance
         {
-            get => GetFloat("cameraWhiteBalance", "Camera White Balance", 6500f);
+            get => GetValue("cameraWhiteBalance", "Camera White Balance", 6500f);
             set => SetValue("cameraWhiteBalance", "Camera White Balance", ToText(value), "6500");
         }
 
@@ -115,19 +115,19 @@ namespace Chaos.VRay4Revit.Addin
         /// </summary>
         public float Defocus
         {
-            get => GetFloat("cameraDefocus", "Camera Defocus", 0f);
+            get => GetValue("cameraDefocus", "Camera Defocus", 0f);
             set => SetValue("cameraDefocus", "Camera Defocus", ToText(value), "0");
         }
 
         public VRayCameraFocusSource FocusSource
         {
-            get => GetEnum("cameraFocusSource", "Camera Focus Source", VRayCameraFocusSource.FixedDistance);
+            get => GetValue("cameraFocusSource", "Camera Focus Source", VRayCameraFocusSource.FixedDistance);
             set => SetValue("cameraFocusSource", "Camera Focus Source", value.ToString(), VRayCameraFocusSource.FixedDistance.ToString());
         }
 
         public float FocusDistance
         {
-            get => GetFloat("cameraFocusDistance", "Camera Focus Distance", 10f);
+            get => GetValue("cameraFocusDistance", "Camera Focus Distance", 10f);
             set => SetValue("cameraFocusDistance", "Camera Focus Distance", ToText(value), "10");
         }
 
@@ -147,13 +147,13 @@ namespace Chaos.VRay4Revit.Addin
 
         public float Vignette
         {
-            get => GetFloat("cameraVignette", "Camera Vignette", 0f);
+            get => GetValue("cameraVignette", "Camera Vignette", 0f);
             set => SetValue("cameraVignette", "Camera Vignette", ToText(value), "0");
         }
 
         public bool EffectsExpanded
         {
-            get => GetBool("cameraEffectsExpanded", "Camera Effects Expanded", false);
+            get => GetValue("cameraEffectsExpanded", "Camera Effects Expanded", false);
             set => SetValue("cameraEffectsExpanded", "Camera Effects Expanded", ToText(value), bool.FalseString, push: false);
         }
 
@@ -371,19 +371,9 @@ namespace Chaos.VRay4Revit.Addin
             return project.GetDocProperty(name, readableName, defaultValue, PropertyScope.Camera);
         }
 
-        private T GetEnum<T>(string name, string readableName, T defaultValue) where T : struct
+        private T GetValue<T>(string name, string readableName, T defaultValue) where T : struct
         {
-            return Enum.TryParse(GetProperty(name, readableName, defaultValue.ToString()).Value, out T value) ? value : defaultValue;
-        }
-
-        private bool GetBool(string name, string readableName, bool defaultValue)
-        {
-            return bool.TryParse(GetProperty(name, readableName, ToText(defaultValue)).Value, out bool value) ? value : defaultValue;
-        }
-
-        private float GetFloat(string name, string readableName, float defaultValue)
-        {
-            return float.TryParse(GetProperty(name, readableName, ToText(defaultValue)).Value, NumberStyles.Float, CultureInfo.InvariantCulture, out float value) ? value : defaultValue;
+            return project.GetDocValue(name, readableName, defaultValue, PropertyScope.Camera);
         }
 
         /// <summary>
@@ -401,9 +391,7 @@ namespace Chaos.VRay4Revit.Addin
                 PushSettings(propertyName);
         }
 
-        private static string ToText(bool value) => value.ToString(CultureInfo.InvariantCulture);
-
-        private static string ToText(float value) => value.ToString("R", CultureInfo.InvariantCulture);
+        private static string ToText<T>(T value) where T : struct => DocPropertyValues.ToText(value);
 
         protected override void Dispose(bool disposing)
         {

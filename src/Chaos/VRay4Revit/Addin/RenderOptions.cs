@@ -104,14 +104,14 @@ namespace Chaos.VRay4Revit.Addin
 
         public VRayRenderEngineMode RenderEngineMode
         {
-            get => GetEnum("renderEngineMode", "Render Engine Mode", VRayRenderEngineMode.Production);
-            set => SetEnum("renderEngineMode", "Render Engine Mode", value, nameof(RenderEngineMode));
+            get => GetLocal("renderEngineMode", "Render Engine Mode", VRayRenderEngineMode.Production);
+            set => SetLocal("renderEngineMode", "Render Engine Mode", value, nameof(RenderEngineMode));
         }
 
         public VRaySceneQuality SelectedQuality
         {
-            get => GetEnum("renderQuality", "Render Quality", VRaySceneQuality.Draft);
-            set => SetEnum("renderQuality", "Render Quality", value, nameof(SelectedQuality));
+            get => GetLocal("renderQuality", "Render Quality", VRaySceneQuality.Draft);
+            set => SetLocal("renderQuality", "Render Quality", value, nameof(SelectedQuality));
         }
 
         /// <summary>
@@ -119,33 +119,33 @@ namespace Chaos.VRay4Revit.Addin
         /// </summary>
         public VRayImageSamplerType ImageSamplerType
         {
-            get => GetEnum("imageSamplerType", "Image Sampler Type",
+            get => GetLocal("imageSamplerType", "Image Sampler Type",
                 Enum.TryParse(Config.Get<string>(Config.DefaultImageSamplerType), true, out VRayImageSamplerType configured) ? configured : VRayImageSamplerType.Progressive);
-            set => SetEnum("imageSamplerType", "Image Sampler Type", value, nameof(ImageSamplerType));
+            set => SetLocal("imageSamplerType", "Image Sampler Type", value, nameof(ImageSamplerType));
         }
 
         public bool UseArtificialLights
         {
-            get => GetBool("useArtificialLights", "Use Artificial Lights", false);
-            set => SetBool("useArtificialLights", "Use Artificial Lights", value, nameof(UseArtificialLights));
+            get => GetLocal("useArtificialLights", "Use Artificial Lights", false);
+            set => SetLocal("useArtificialLights", "Use Artificial Lights", value, nameof(UseArtificialLights));
         }
 
         public bool ExportCompressed
         {
-            get => GetBool("exportCompressed", "Export Compressed", true);
-            set => SetBool("exportCompressed", "Export Compressed", value, nameof(ExportCompressed));
+            get => GetLocal("exportCompressed", "Export Compressed", true);
+            set => SetLocal("exportCompressed", "Export Compressed", value, nameof(ExportCompressed));
         }
 
         public bool ExportHexFormat
         {
-            get => GetBool("exportHexFormat", "Export Hex Format", true);
-            set => SetBool("exportHexFormat", "Export Hex Format", value, nameof(ExportHexFormat));
+            get => GetLocal("exportHexFormat", "Export Hex Format", true);
+            set => SetLocal("exportHexFormat", "Export Hex Format", value, nameof(ExportHexFormat));
         }
 
         public bool ExportAsArchive
         {
-            get => GetBool("exportAsArchive", "Export As Archive", false);
-            set => SetBool("exportAsArchive", "Export As Archive", value, nameof(ExportAsArchive));
+            get => GetLocal("exportAsArchive", "Export As Archive", false);
+            set => SetLocal("exportAsArchive", "Export As Archive", value, nameof(ExportAsArchive));
         }
 
         public string VRayOldBumpRefl => Config.Get<string>("vrayOldBumpRefl");
@@ -445,31 +445,18 @@ namespace Chaos.VRay4Revit.Addin
             }
         }
 
-        private T GetEnum<T>(string name, string readableName, T defaultValue) where T : struct
+        private T GetLocal<T>(string name, string readableName, T defaultValue) where T : struct
         {
-            return Enum.TryParse(project.GetDocProperty(name, readableName, defaultValue.ToString(), PropertyScope.Local).Value, out T value) ? value : defaultValue;
+            return project.GetDocValue(name, readableName, defaultValue, PropertyScope.Local);
         }
 
-        private void SetEnum<T>(string name, string readableName, T value, string propertyName) where T : struct
+        private void SetLocal<T>(string name, string readableName, T value, string propertyName) where T : struct
         {
-            var prop = project.GetDocProperty(name, readableName, value.ToString(), PropertyScope.Local);
-            if (prop.Value == value.ToString())
+            var text = DocPropertyValues.ToText(value);
+            var prop = project.GetDocProperty(name, readableName, text, PropertyScope.Local);
+            if (prop.Value == text)
                 return;
-            prop.Value = value.ToString();
-            OnPropertyChanged(propertyName);
-        }
-
-        private bool GetBool(string name, string readableName, bool defaultValue)
-        {
-            return bool.TryParse(project.GetDocProperty(name, readableName, defaultValue.ToString(CultureInfo.InvariantCulture), PropertyScope.Local).Value, out bool value) ? value : defaultValue;
-        }
-
-        private void SetBool(string name, string readableName, bool value, string propertyName)
-        {
-            var prop = project.GetDocProperty(name, readableName, value.ToString(CultureInfo.InvariantCulture), PropertyScope.Local);
-            if (prop.Value == value.ToString(CultureInfo.InvariantCulture))
-                return;
-            prop.Value = value.ToString(CultureInfo.InvariantCulture);
+            prop.Value = text;
             OnPropertyChanged(propertyName);
         }
     }

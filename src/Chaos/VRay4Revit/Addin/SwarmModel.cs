@@ -305,7 +305,7 @@ namespace Chaos.VRay4Revit.Addin
 
         private bool GetBool(string name, string readableName, bool defaultValue)
         {
-            return bool.TryParse(GetProperty(name, readableName, defaultValue.ToString(CultureInfo.InvariantCulture)).Value, out bool value) ? value : defaultValue;
+            return project.GetDocValue(name, readableName, defaultValue, PropertyScope.Swarm);
         }
 
         private void SetProperty(string name, string readableName, string value, [System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
