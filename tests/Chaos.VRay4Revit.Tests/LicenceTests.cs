@@ -43,7 +43,9 @@ namespace Chaos.VRay4Revit.Tests
             var server = new Stubs.LicenseServer().Start();
             var unusedPort = server.Port;
             server.Stop();
+            var host = Config.Get<string>("licenseServerHost");
             var port = Config.Get<int>("licenseServerPort");
+            Config.Set("licenseServerHost", "127.0.0.1");
             Config.Set("licenseServerPort", unusedPort);
             try
             {
@@ -53,6 +55,7 @@ namespace Chaos.VRay4Revit.Tests
             }
             finally
             {
+                Config.Set("licenseServerHost", host);
                 Config.Set("licenseServerPort", port);
             }
         }

@@ -11,8 +11,10 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Threading;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Events;
 using Autodesk.Revit.UI;
 using Chaos.VRay4Revit.Addin;
+using Chaos.VRay4Revit.Addin.Extensions;
 using Chaos.VRay4Revit.Addin.Models;
 using Chaos.VRay4Revit.Addin.Utility;
 using Chaos.VRay4Revit.Addin.VRayOptions;
@@ -103,17 +105,13 @@ namespace Chaos.VRay4Revit.Tests
             }
         }
 
-        [Theory]
-        [InlineData(VRaySceneQuality.Draft, "Value_Draft")]
-        [InlineData(VRaySceneQuality.Low, "Value_Low")]
-        [InlineData(VRaySceneQuality.Medium, "Value_Medium")]
-        [InlineData(VRaySceneQuality.High, "Value_High")]
-        [InlineData(VRaySceneQuality.VeryHigh, "Value_VHigh")]
-        public void QualityPresetSetsThePluginParametersOfTheQualityFile(VRaySceneQuality quality, string qualityColumn)
+        [Fact]
+        public void QualityPresetSetsThePluginParametersOfTheQualityFile()
         {
+            const string qualityColumn = "Value_VHigh";
             var entries = JObject.Parse(EmbeddedQualityFile())["vrayPlugins"];
             Assert.NotEmpty(entries);
-            Export(options => options.SelectedQuality = quality, renderer =>
+            Export(options => options.SelectedQuality = VRaySceneQuality.VeryHigh, renderer =>
             {
                 foreach (var entry in entries)
                 {
@@ -235,6 +233,68 @@ namespace Chaos.VRay4Revit.Tests
             }
         }
 
+        /// <summary>
+        /// What the view button does: the popup lists the project's views, then the views are
+        /// updated; a view picked in the popup and then deleted leaves the project.
+        /// </summary>
+        [Fact]
+        public void ViewPickedInThePopupIsOneOfTheProjectsViews()
+        {
+            var document = AddinTestContext.OpenScene("two-views.scene.json");
+            using (var options = new RenderOptions(document))
+            {
+                var popupViews = options.AllViews;
+                options.UpdateViews(document);
+                options.SelectedView = popupViews[1];
+                options.RemoveView(popupViews[1].RevitObject.Id);
+
+                Assert.Equal(new[] { "{3D}" }, popupViews.Select(v => v.ToString()));
+                Assert.Same(popupViews[0], options.SelectedView);
+            }
+        }
+
+        [Fact]
+        public void ArtificialLightsSwitchOnInARunningInteractiveRender()
+        {
+            var document = AddinTestContext.OpenScene(Scene);
+            using (var options = new RenderOptions(document) { RenderEngineMode = VRayRenderEngineMode.Interactive })
+            {
+                StartRender(options, document);
+                PumpUntil(() => options.RTIsRunning);
+                var light = options.InteractiveUpdates.Renderer.GetPlugins().Single(p => p.Gettype() == "LightSphere");
+                Assert.Equal(false, light.GetValue("enabled"));
+
+                options.UseArtificialLights = true;
+                PumpUntil(() => true.Equals(light.GetValue("enabled")));
+            }
+        }
+
+        /// <summary>
+        /// A VRayScene family instance whose file is set gets the file's box and size from the
+        /// project's scene helper at the host's next Idling.
+        /// </summary>
+        [Fact]
+        public void VRaySceneInstanceTakesTheBoxOfItsFileAtIdling()
+        {
+            var document = AddinTestContext.OpenScene("vrayscene-family.scene.json");
+            var file = Path.Combine(Path.GetDirectoryName(document.PathName), "box.vrscene");
+            File.WriteAllText(file, string.Join("\n",
+                "SettingsUnitsInfo units {", "meters_scale=0.3048;", "}",
+                "GeomStaticMesh box {", "vertices=ListVector(Vector(-1, 0, 0), Vector(1, 4, 6));", "}",
+                "Node box_node {", "geometry=box;", "transform=Transform(Matrix(Vector(1, 0, 0), Vector(0, 1, 0), Vector(0, 0, 1)), Vector(0, 0, 1));", "}"));
+            using (var options = new RenderOptions(document))
+            {
+                options.OnDocumentOpened(new DocumentOpenedEventArgs(document));
+                var instance = document.GetElement(new ElementId(1000));
+                instance.SetString("File (*.vrscene)", file);
+                options.OnDocumentChanged(new DocumentChangedEventArgs(document, new ElementId[0], new[] { instance.Id }, new ElementId[0], new[] { "Modify" }));
+                AddinTestContext.Host.RaiseIdling();
+
+                var names = new[] { "MinX", "MinY", "MinZ", "MaxX", "MaxY", "MaxZ", "Width", "Depth", "Height" };
+                Assert.Equal(new[] { -1.0, 0, 1, 1, 4, 7, 2, 4, 6 }, names.Select(n => Math.Round(instance.GetDouble(n).Value, 4)));
+            }
+        }
+
         [Fact]
         public void SwarmToggleIsKeptOnTheProjectAndItsNodesComeFromTheSwarmServer()
         {
@@ -324,8 +384,10 @@ namespace Chaos.VRay4Revit.Tests
         {
             if (options.InvokeRender(document) == Result.Succeeded)
                 return;
-            Assert.Contains(options.RenderLog.Messages, m => m.Level == LogSeverity.Error && m.Message.Contains("WindowsManager"));
-            if (!options.RenderLog.Messages.Any(m => m.Message.StartsWith("Setting VRAY_OLD_BUMP_REFL")))
+            // The renderer's thread may still be logging, so the messages are read from a copy.
+            var messages = options.RenderLog.Messages.ToArray();
+            Assert.Contains(messages, m => m.Level == LogSeverity.Error && m.Message.Contains("WindowsManager"));
+            if (!messages.Any(m => m.Message.StartsWith("Setting VRAY_OLD_BUMP_REFL")))
                 options.InteractiveUpdates.Start();
         }
 

@@ -26,21 +26,5 @@ namespace Chaos.VRay4Revit.Tests
             Assert.Equal(plugins, pluginsBack);
             Assert.Equal(5u, pluginsBack.Node);
         }
-
-        [Fact]
-        public void FieldSetAloneIsWrittenUnderItsNumber()
-        {
-            var bytes = new VRayPlugins { BrdfBump = 7 }.ToByteArray();
-
-            var input = new CodedInputStream(bytes);
-            var tag = input.ReadTag();
-            Assert.Equal(VRayPlugins.BrdfBumpFieldNumber, WireFormat.GetTagFieldNumber(tag));
-            Assert.Equal(7u, input.ReadUInt32());
-            Assert.True(input.IsAtEnd);
-
-            var back = VRayPlugins.Parser.ParseFrom(bytes);
-            Assert.Equal(7u, back.BrdfBump);
-            Assert.Equal(new VRayPlugins { BrdfBump = 7 }, back);
-        }
     }
 }

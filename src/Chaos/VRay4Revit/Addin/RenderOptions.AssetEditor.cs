@@ -34,7 +34,9 @@ namespace Chaos.VRay4Revit.Addin
 
         public string CreatePlugin(VRayPlugin plugin)
         {
-            return MaterialPlugins.AddPlugin(plugin, null);
+            var name = MaterialPlugins.AddPlugin(plugin, null);
+            AdoptLinkedPlugins();
+            return name;
         }
 
         public bool DeletePlugin(string name)
@@ -60,6 +62,7 @@ namespace Chaos.VRay4Revit.Addin
             var wrapper = MaterialPlugins[parameter.PluginName];
             wrapper.VRayPlugin.Parameters[parameter.ParameterName] = parameter.ParameterValue;
             MaterialPlugins.UpdatePlugin(parameter.PluginName);
+            AdoptLinkedPlugins();
             if (RTIsRunning)
                 InteractiveUpdates.Push(this, "AssetEditor: " + parameter.PluginName, (r, o) => wrapper.SetRendererPluginParameter(r, parameter, RenderLog));
         }
@@ -85,7 +88,28 @@ namespace Chaos.VRay4Revit.Addin
                 pair.Item1.Add(pair.Item2);
             }
             MaterialPlugins.UpdatePlugin(plugin.Name);
+            AdoptLinkedPlugins();
             return plugin.Name;
+        }
+
+        /// <summary>
+        /// The editor adds each plugin without a parent. Once a top-level plugin links to one,
+        /// directly or through its children, it is added again as that plugin's child, as the
+        /// children of a loaded material are, so saving or rendering the material takes it along.
+        /// </summary>
+        private void AdoptLinkedPlugins()
+        {
+            var allPlugins = MaterialPlugins.Values.Select(w => w.VRayPlugin).ToList();
+            foreach (var root in MaterialPlugins.Values.Where(w => w.VRayPlugin.IsTopLevelPlugin()).ToList())
+            {
+                foreach (var linked in root.VRayPlugin.Children(allPlugins))
+                {
+                    if (linked.IsTopLevelPlugin() || MaterialPlugins.Values.Any(w => w.Children.Any(c => c.VRayPlugin == linked)))
+                        continue;
+                    MaterialPlugins.Remove(linked.Name);
+                    MaterialPlugins.AddPlugin(linked, root);
+                }
+            }
         }
 
         public bool LoadVRAsset(string filePath, out string rootPluginName)

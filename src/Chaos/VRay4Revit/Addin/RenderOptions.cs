@@ -32,6 +32,7 @@ namespace Chaos.VRay4Revit.Addin
         private RevitMView selectedView;
         private bool isRendering;
         private string progressMessage;
+        private readonly VRaySceneHelper vraySceneHelper;
 
         public RenderOptions(Document document)
         {
@@ -49,6 +50,7 @@ namespace Chaos.VRay4Revit.Addin
             OutputOptions = new RendererOutputModel(project);
             AssetBrowserModel = new AssetBrowserModel(document, project, this);
             SharingProjectProperties = new SharingProjectPropertiesViewModel(new SharingProjectPropertiesModel(project, this), project);
+            vraySceneHelper = new VRaySceneHelper(AppGlobals.Instance.RevitApp, RenderLog);
 
             AllViews = new ObservableCollection<RevitMView>();
             if (document != null)
@@ -127,7 +129,13 @@ namespace Chaos.VRay4Revit.Addin
         public bool UseArtificialLights
         {
             get => GetLocal("useArtificialLights", "Use Artificial Lights", false);
-            set => SetLocal("useArtificialLights", "Use Artificial Lights", value, nameof(UseArtificialLights));
+            set
+            {
+                SetLocal("useArtificialLights", "Use Artificial Lights", value, nameof(UseArtificialLights));
+                // A running interactive render holds its lights and switches them.
+                if (RTIsRunning)
+                    InteractiveUpdates.LightManager?.ToggleArtificialLights(value);
+            }
         }
 
         public bool ExportCompressed
@@ -202,8 +210,11 @@ namespace Chaos.VRay4Revit.Addin
         public void UpdateViews(Document document)
         {
             var selectedId = SelectedView?.RevitViewID;
-            AllViews = RevitMView.GetAllViews(document);
-            OnPropertyChanged(nameof(AllViews));
+            // The list is refilled, not replaced, so the view-selection popup that lists it holds
+            // the same views.
+            AllViews.Clear();
+            foreach (var view in RevitMView.GetAllViews(document))
+                AllViews.Add(view);
             SelectedView = AllViews.FirstOrDefault(v => selectedId != null && v.RevitViewID.Equals(selectedId)) ?? AllViews.FirstOrDefault();
         }
 
@@ -384,8 +395,8 @@ namespace Chaos.VRay4Revit.Addin
         {
             dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
             {
-                if (WindowsManager.Instance.OpenWindow(WindowType.Progress, this) == null)
-                    WindowsManager.Instance.ClosePopupWindow(WindowType.Progress, this);
+                if (!WindowsManager.Instance.ClosePopupWindow(WindowType.Progress, this))
+                    WindowsManager.Instance.OpenWindow(WindowType.Progress, this);
             }));
         }
 
@@ -412,13 +423,16 @@ namespace Chaos.VRay4Revit.Addin
         public void OnDocumentOpened(DocumentOpenedEventArgs e)
         {
             UpdateViews(e.Document);
+            vraySceneHelper.OnDocumentOpened(e);
         }
 
         /// <summary>
-        /// Element changes reach a running interactive render through its update queue.
+        /// Element changes reach the VRayScene instances' helper, and a running interactive render
+        /// through its update queue.
         /// </summary>
         public void OnDocumentChanged(DocumentChangedEventArgs e)
         {
+            vraySceneHelper.OnDocumentChanged(e);
             if (RTIsRunning)
                 InteractiveUpdates.OnDocumentChanged(e);
         }
@@ -439,6 +453,7 @@ namespace Chaos.VRay4Revit.Addin
             if (disposing)
             {
                 ShutdownRenderer();
+                vraySceneHelper.Dispose();
                 AssetBrowserModel.Dispose();
                 EnvironmentOptions.Dispose();
                 project.Dispose();

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using VRay;
 using VRay.Plugins;
 using Plugins = VRay.Plugins;
@@ -238,18 +237,15 @@ namespace Chaos.VRay4Revit.Addin.AssetEditor
 
 
         /// <summary>
-        /// Children come first and the top-level plugin comes last. Plugins linked in this session
-        /// (created and linked by the asset editor) are not among the children, so the links are
-        /// also followed in the collection.
+        /// Children come first and the top-level plugin comes last.
         /// </summary>
         public IEnumerable<VRayPlugin> AllVRayPlugins 
         {
             get
             {
-                var linkedPlugins = VRayPlugin.Children(parentCollection.Values.Select(w => w.VRayPlugin));
-                foreach (var plugin in children.Select(w => w.VRayPlugin).Union(linkedPlugins))
+                foreach (var vRayPluginWrapper in children)
                 {
-                    yield return plugin;
+                    yield return vRayPluginWrapper.VRayPlugin;
                 }
 
                 yield return VRayPlugin;

@@ -72,18 +72,20 @@ namespace Chaos.VRay4Revit.Addin.UI
         }
         internal void CloseAllPopupWindows(RenderOptions refProject) => CloseAllPopupWindows(false, refProject);
 
-        internal void ClosePopupWindow(WindowType windowType, RenderOptions context)
+        /// <returns>Whether a window of that type was open and is now closed.</returns>
+        internal bool ClosePopupWindow(WindowType windowType, RenderOptions context)
         {
-            if (context == null || !openWindowsList.ContainsKey(context)) return;
+            if (context == null || !openWindowsList.ContainsKey(context)) return false;
             // Matching on BaseWindow.WindowType also catches windows added through RegisterWindow
             // whose content is not IWindowContent. The list is copied because each Close edits it.
             var windows = openWindowsList[context].ToList().Where(window =>
                 (window.Content is IWindowContent && (window.Content as IWindowContent).Type == windowType) ||
-                ((window is BaseWindow) && ((window as BaseWindow).WindowType == windowType)));
+                ((window is BaseWindow) && ((window as BaseWindow).WindowType == windowType))).ToList();
             foreach (var window in windows)
             {   
                 window.Close();
             }
+            return windows.Count > 0;
         }
 
 
