@@ -1,5 +1,7 @@
 // Stand-in for the licence server (not the real product): it refuses every request, always.
 // Protocol: one text line per request, e.g. "ACQUIRE <product>" or "RELEASE"; every line is answered "DENIED".
+// An HTTP GET (the licence-server page the add-in opens) is answered with a plain page saying so.
+// Usage: LicenseServer [port] (default 30150) listens on 127.0.0.1 until stopped (Ctrl+C).
 using System;
 using System.IO;
 using System.Net;
@@ -12,6 +14,7 @@ namespace Stubs
     public class LicenseServer
     {
         public const string Answer = "DENIED";
+        private const string Page = "<html><head><title>Licence server</title></head><body><p>This licence server refuses every licence.</p></body></html>";
 
         private readonly TcpListener listener;
 
@@ -28,6 +31,13 @@ namespace Stubs
         }
 
         public void Stop() => listener.Stop();
+
+        public static void Main(string[] args)
+        {
+            var server = new LicenseServer(args.Length > 0 ? int.Parse(args[0]) : 30150).Start();
+            Console.WriteLine($"Licence server stand-in on 127.0.0.1:{server.Port}, refusing every licence; stop with Ctrl+C.");
+            Thread.Sleep(Timeout.Infinite);
+        }
 
         private void AcceptLoop()
         {
@@ -49,7 +59,14 @@ namespace Stubs
                     var stream = client.GetStream();
                     var reader = new StreamReader(stream, Encoding.UTF8);
                     var writer = new StreamWriter(stream, new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\n" };
-                    while (reader.ReadLine() != null) writer.WriteLine(Answer);
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
+                    {
+                        if (!line.StartsWith("GET ")) { writer.WriteLine(Answer); continue; }
+                        while (!string.IsNullOrEmpty(reader.ReadLine())) { } // headers
+                        writer.Write($"HTTP/1.1 200 OK\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: {Encoding.UTF8.GetByteCount(Page)}\r\nConnection: close\r\n\r\n{Page}");
+                        return;
+                    }
                 }
                 catch (IOException) { }
             }

@@ -1,6 +1,7 @@
 // Stand-in for the distributed-rendering (swarm) server (not the real product): serves its nodes' status as JSON on loopback.
 // Protocol: "GET /status" answers 200 with a JSON array of nodes {hostname, uiUrl, tags, cpuCount, gpuCount,
 // cpuUtilization, memoryUtilization}; any other request answers 404.
+// Usage: SwarmServer [port] (default 24267) serves this machine as its one node on 127.0.0.1 until stopped (Ctrl+C).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,6 +49,14 @@ namespace Stubs
         {
             listener.Stop();
             thread?.Join(1000);
+        }
+
+        public static void Main(string[] args)
+        {
+            var server = new SwarmServer(args.Length > 0 ? int.Parse(args[0]) : 24267).Start();
+            server.Nodes.Add(new SwarmNode { hostname = Environment.MachineName, cpuCount = Environment.ProcessorCount });
+            Console.WriteLine($"Swarm server stand-in on 127.0.0.1:{server.Port} (GET /status); stop with Ctrl+C.");
+            Thread.Sleep(Timeout.Infinite);
         }
 
         private void Serve()

@@ -145,6 +145,21 @@ namespace Chaos.VRay4Revit.Tests
                 Assert.Equal(useArtificialLights ? new[] { "LightSphere" } : new string[0], PluginTypes(renderer).Where(t => t.StartsWith("Light"))));
         }
 
+        [Fact]
+        public void OutputFormatPickedInTheSettingsViewIsTheAutoSaveFormat()
+        {
+            Export(options =>
+            {
+                options.OutputOptions.IsAutoSaveEnabled = true;
+                // What the settings view's format box sets when jpg is picked.
+                options.OutputOptions.CurrentOutputFormatOptions = options.OutputOptions.OutputFormatOptions.Single(o => o.OutputFormat == VRayOutputFormat.jpg);
+            }, renderer =>
+            {
+                Assert.Equal(".jpg", Path.GetExtension(renderer.GetInstanceOf<VRay.Plugins.SettingsOutput>().ImgFile));
+                Assert.NotNull(renderer.GetInstanceOf<VRay.Plugins.SettingsJPEG>());
+            });
+        }
+
         [Theory]
         [InlineData(EnvironmentType.Sun, "SunLight TexSky SettingsEnvironment")]
         [InlineData(EnvironmentType.Dome, "LightDome SettingsEnvironment")]
@@ -326,6 +341,44 @@ namespace Chaos.VRay4Revit.Tests
             finally
             {
                 server.Stop();
+            }
+        }
+
+        /// <summary>
+        /// The cloud button's path past its check for the client: the scene and its colour corrections are
+        /// exported and handed to the client that vcloud.json names, here the stand-in, which records the job.
+        /// </summary>
+        [Fact]
+        public void CloudRenderSubmitsTheExportedSceneToTheCloudClient()
+        {
+            var bin = Path.GetDirectoryName(typeof(RenderPipelineTests).Assembly.Location);
+            var jobs = Path.Combine(bin, "jobs.txt");
+            File.Delete(jobs);
+            // The client's folder sits beside the add-in's own application-data folder (RevitPaths is internal).
+            var appDataDir = (string)typeof(RenderOptions).Assembly.GetType("Chaos.VRay4Revit.Addin.DataContainers.RevitPaths").GetProperty("AppDataDir").GetValue(null);
+            var clientFolder = Path.Combine(Path.GetDirectoryName(appDataDir), "vcloud", "client");
+            Directory.CreateDirectory(clientFolder);
+            File.WriteAllText(Path.Combine(clientFolder, "vcloud.json"), new JObject { ["executable"] = Path.Combine(bin, "CloudClient.exe") }.ToString());
+            try
+            {
+                var document = AddinTestContext.OpenScene(Scene);
+                using (var options = new RenderOptions(document) { RenderEngineMode = VRayRenderEngineMode.Cloud })
+                {
+                    options.ResolutionModel.RatioMode = VRayResolutionRatio.Widescreen;
+                    options.ResolutionModel.Width = 320;
+                    Render(options, document);
+
+                    Assert.True(SpinWait.SpinUntil(() => File.Exists(jobs) && File.ReadAllText(jobs).EndsWith(Environment.NewLine), Timeout), "the client recorded the job");
+                    var job = File.ReadAllLines(jobs).Single().Split('\t');
+                    Assert.Equal(new[] { "Example 3D", "320", "180", "progressive" }, job.Take(4));
+                    Assert.Equal(Path.GetFileNameWithoutExtension(document.Title) + ".vrscene", Path.GetFileName(job[4]));
+                    Assert.Equal(Path.ChangeExtension(job[4], ".vccglb"), job[6]);
+                    Assert.True(long.Parse(job[5]) > 0 && long.Parse(job[7]) > 0, "both files have content");
+                }
+            }
+            finally
+            {
+                File.Delete(Path.Combine(clientFolder, "vcloud.json"));
             }
         }
 

@@ -6,6 +6,7 @@ using System.Xml.Linq;
 using Chaos.VRay4Revit.Addin;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Models.Sharing;
+using Chaos.VRay4Revit.Addin.UI;
 using Chaos.VRay4Revit.Addin.VRayOptions;
 using Xunit;
 
@@ -121,6 +122,26 @@ namespace Chaos.VRay4Revit.Tests
         }
 
         [Fact]
+        public void SettingsRepositoriesOfTheDocumentAreListedWithoutASyncWithCentral()
+        {
+            var document = AddinTestContext.OpenScene(SceneFile);
+            string saved;
+            using (var first = new RenderOptions(document))
+            {
+                first.SharingProjectProperties.Categories.Single(c => c.Scope == PropertyScope.Local).IsSelected = true;
+                first.SharingProjectProperties.SharingActionCommand.Execute("Save");
+                saved = first.SharingProjectProperties.SelectedSettingsRepositoryGuid;
+                AddinTestContext.Host.RaiseIdling();
+            }
+
+            using (var second = new RenderOptions(document))
+            {
+                AddinTestContext.Host.RaiseIdling();
+                Assert.Equal(saved, Assert.Single(second.SharingProjectProperties.SettingsRepositories).Guid);
+            }
+        }
+
+        [Fact]
         public void DefaultSettingsFileIsWrittenReadBackAndTakenByAProjectWithoutStoredSettings()
         {
             AddinTestContext.EnsureAppGlobals();
@@ -148,6 +169,36 @@ namespace Chaos.VRay4Revit.Tests
                     AddinTestContext.Host.RaiseIdling();
                     Assert.True(options.project.ExtensibleStorage.Migrated);
                     Assert.Equal("777", Stored(options, Height));
+                }
+            }
+        }
+
+        [Fact]
+        public void DefaultSettingsTabListsTheDefaultsThatDifferAndSavesTheChosenOnes()
+        {
+            var document = AddinTestContext.OpenScene(SceneFile);
+            var path = DefaultSettingsProvider.DefaultSettingsFileName;
+            using (new FileRestorer(path))
+            using (var options = new RenderOptions(document))
+            {
+                options.ResolutionModel.RatioMode = VRayResolutionRatio.Custom;
+                options.ResolutionModel.Width = 1501;
+                options.ResolutionModel.Height = 901;
+
+                using (var defaults = new DefaultProjectPropertiesViewModel(options))
+                {
+                    Assert.Equal("1501", defaults.ImportOptions.Single(o => o.UniqueName == Width).CurrentValue);
+                    var height = defaults.ImportOptions.Single(o => o.UniqueName == Height);
+                    Assert.Equal("901", height.CurrentValue);
+                    height.IsSelected = false;
+
+                    defaults.SharingActionCommand.Execute("Save");
+
+                    var saved = VPropsSerializer.DeserializePropertyData(path).ToList();
+                    Assert.Equal("1501", saved.Single(p => p.Name == Width).Value);
+                    Assert.Equal(height.ImportedValue, saved.Single(p => p.Name == Height).Value);
+                    Assert.DoesNotContain(defaults.ImportOptions, o => o.UniqueName == Width);
+                    Assert.Contains(defaults.ImportOptions, o => o.UniqueName == Height);
                 }
             }
         }

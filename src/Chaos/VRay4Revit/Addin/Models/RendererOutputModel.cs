@@ -122,6 +122,7 @@ namespace Chaos.VRay4Revit.Addin.Models
 					// A format change replaces the stored options with the new format's current
 					// values.
 					optionsProperty.Value = newCurrent.ToSerializableString();
+					OnPropertyChanged(nameof(CurrentOutputFormatOptions));
 				}
 			}
 		}
@@ -146,6 +147,28 @@ namespace Chaos.VRay4Revit.Addin.Models
 			get
 			{
 				return outputFormatOptions;
+			}
+		}
+
+		/// <summary>
+		///   Gets or sets the output format options of the auto-save path's extension; setting
+		///   them changes that extension.
+		/// </summary>
+		/// <value>The selected output format options.</value>
+		public RendererOutputFormatOptions CurrentOutputFormatOptions
+		{
+			get
+			{
+				return GetCurrentOutputFormatOptions();
+			}
+
+			set
+			{
+				// An empty path stays empty: Path.ChangeExtension returns it unchanged.
+				if (value != null)
+				{
+					AutoSavePath = Path.ChangeExtension(AutoSavePath, value.OutputFormat.ToString());
+				}
 			}
 		}
 

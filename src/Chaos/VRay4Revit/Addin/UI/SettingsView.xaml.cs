@@ -12,6 +12,7 @@ namespace Chaos.VRay4Revit.Addin.UI
 	public partial class SettingsView : UserControl, IWindowContent, IDisposable
 	{
 		private readonly SwarmViewModel swarmViewModel;
+		private readonly DefaultProjectPropertiesViewModel defaultPropertiesViewModel;
 
 		public SettingsView(RenderOptions context)
 		{
@@ -20,6 +21,8 @@ namespace Chaos.VRay4Revit.Addin.UI
 			SettingsTabControl.DataContext = context;
 			swarmViewModel = new SwarmViewModel(context.SwarmModel);
 			SwarmPanel.DataContext = swarmViewModel;
+			defaultPropertiesViewModel = new DefaultProjectPropertiesViewModel(context);
+			DefaultPropertiesView.DataContext = defaultPropertiesViewModel;
 		}
 
 		public WindowType Type => WindowType.Settings;
@@ -44,6 +47,8 @@ namespace Chaos.VRay4Revit.Addin.UI
 		{
 			SwarmPanel.DataContext = null;
 			swarmViewModel.Dispose();
+			DefaultPropertiesView.DataContext = null;
+			defaultPropertiesViewModel.Dispose();
 		}
 	}
 }

@@ -37,7 +37,7 @@ namespace Chaos.VRay4Revit.Addin.UI
         private static string GetCategory(object sender)
         {
             Expander expander = sender as Expander;
-            return (string)((System.Windows.Data.CollectionViewGroup)expander.DataContext).Name;
+            return ((System.Windows.Data.CollectionViewGroup)expander.DataContext).Name.ToString();
         }
 
         /// <summary>

@@ -21,6 +21,9 @@ namespace Chaos.VRay4Revit.Addin.UI
             {
                 category.PropertyChanged += OnCategoryPropertyChanged;
             }
+
+            // The repositories saved in the document are listed from the start, not only after a sync.
+            LoadSettingsRepositoriesAsync();
         }
 
         #endregion Constructors
