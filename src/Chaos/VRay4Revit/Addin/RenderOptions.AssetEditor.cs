@@ -100,11 +100,12 @@ namespace Chaos.VRay4Revit.Addin
         private void AdoptLinkedPlugins()
         {
             var allPlugins = MaterialPlugins.Values.Select(w => w.VRayPlugin).ToList();
+            var children = new HashSet<VRayPlugin>(MaterialPlugins.Values.SelectMany(w => w.Children).Select(c => c.VRayPlugin));
             foreach (var root in MaterialPlugins.Values.Where(w => w.VRayPlugin.IsTopLevelPlugin()).ToList())
             {
                 foreach (var linked in root.VRayPlugin.Children(allPlugins))
                 {
-                    if (linked.IsTopLevelPlugin() || MaterialPlugins.Values.Any(w => w.Children.Any(c => c.VRayPlugin == linked)))
+                    if (linked.IsTopLevelPlugin() || !children.Add(linked))
                         continue;
                     MaterialPlugins.Remove(linked.Name);
                     MaterialPlugins.AddPlugin(linked, root);
