@@ -27,6 +27,7 @@ namespace Chaos.VRay4Revit.Addin.AssetEditor
         private readonly IAssetEditorContextProvider contextProvider;
         private IServerStreamWriter<NotifyEventStreamResponse> responseStream;
         private readonly CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
+        private readonly SemaphoreSlim writeLock = new SemaphoreSlim(1, 1);
 
         public AssetEditorServer(IAssetEditorContextProvider contextProvider)
         {
@@ -216,13 +217,44 @@ namespace Chaos.VRay4Revit.Addin.AssetEditor
 
                 // Incoming messages are read and discarded; the loop only keeps the call open
                 // until the client ends it or shutdown is requested.
-                while (await requestStream.MoveNext())
+                while (await ReadNextAsync(requestStream, cancellationTokenSource.Token))
                 {
                 }
             }
 
             // Cleared so later notifications are skipped rather than written to a finished call.
             this.responseStream = null;
+        }
+
+        private static async Task<bool> ReadNextAsync(IAsyncStreamReader<NotifyEventStreamRequest> requestStream, CancellationToken token)
+        {
+            var cancelled = new TaskCompletionSource<bool>();
+            using (token.Register(() => cancelled.TrySetResult(false)))
+            {
+                var moveNext = requestStream.MoveNext();
+                return await Task.WhenAny(moveNext, cancelled.Task) == moveNext && await moveNext;
+            }
+        }
+
+        private async Task WriteEventAsync(NotifyEventStreamResponse response)
+        {
+            await writeLock.WaitAsync();
+            try
+            {
+                var stream = responseStream;
+                if (stream != null)
+                {
+                    await stream.WriteAsync(response);
+                }
+            }
+            catch (Exception e) when (e is RpcException || e is InvalidOperationException)
+            {
+                // The call ended during the write; the notification is dropped.
+            }
+            finally
+            {
+                writeLock.Release();
+            }
         }
 
         /// <summary>
@@ -235,7 +267,7 @@ namespace Chaos.VRay4Revit.Addin.AssetEditor
             // No editor stream connected means the notification is dropped.
             if (responseStream != null)
             {
-                await responseStream.WriteAsync(response);
+                await WriteEventAsync(response);
             }
         }
 
@@ -245,7 +277,7 @@ namespace Chaos.VRay4Revit.Addin.AssetEditor
 
             if (responseStream != null)
             {
-                await responseStream.WriteAsync(response);
+                await WriteEventAsync(response);
             }
         }
     }
