@@ -218,6 +218,7 @@ namespace Chaos.VRay4Revit.Addin.AssetEditor
             traverseResult.Plugins.Add(plugin);
             // Later parameter callbacks attach to this plugin until the next header arrives.
             traverseResult.CurrentPlugin = plugin;
+            traverseResult.CurrentParameter = null;
         }
 
         /// <summary>
