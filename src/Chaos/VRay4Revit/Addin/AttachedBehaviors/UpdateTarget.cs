@@ -83,8 +83,24 @@ namespace Chaos.VRay4Revit.Addin.AttachedBehaviors
                         // the element unloaded.
                         if (UnitsChangedEventHandlers.ContainsKey(target))
                         {
-                            AppGlobals.Instance.UnitsChanged -= UnitsChangedEventHandlers[target];
+                            EventHandler<EventArgs<Autodesk.Revit.DB.Units>> unitsChangedHandler = UnitsChangedEventHandlers[target];
+                            AppGlobals.Instance.UnitsChanged -= unitsChangedHandler;
                             UnitsChangedEventHandlers.Remove(target);
+
+                            // When the element is loaded again, the subscription is restored if the
+                            // property is still set and no other handler has been registered meanwhile.
+                            RoutedEventHandler reregisterUnitsChangedHandler = null;
+                            reregisterUnitsChangedHandler = new RoutedEventHandler((loadedSender, loadedArgs) =>
+                            {
+                                fe.Loaded -= reregisterUnitsChangedHandler;
+                                if (GetWhenUnitsChanged(fe) != null && !UnitsChangedEventHandlers.ContainsKey(target))
+                                {
+                                    UnitsChangedEventHandlers[target] = unitsChangedHandler;
+                                    AppGlobals.Instance.UnitsChanged += unitsChangedHandler;
+                                    fe.Unloaded += unregisterUnitsChangedHandler;
+                                }
+                            });
+                            fe.Loaded += reregisterUnitsChangedHandler;
                         }
                     });
                     fe.Unloaded += unregisterUnitsChangedHandler;
