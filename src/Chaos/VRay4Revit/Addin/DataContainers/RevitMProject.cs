@@ -113,7 +113,7 @@ namespace Chaos.VRay4Revit.Addin.DataContainers
         {
             // Only top-level material plugins are handed to the serializer, and only when the
             // VRayMaterial scope is included.
-            var exportedMaterialPlugins = includedScope.Contains(PropertyScope.VRayMaterial) ? MaterialPluginWrappers.Values.Where(w => w.VRayPlugin.IsTopLevelPlugin()) : Enumerable.Empty<VRayPluginWrapper>();
+            var exportedMaterialPlugins = (includedScope == null || includedScope.Contains(PropertyScope.VRayMaterial)) ? MaterialPluginWrappers.Values.Where(w => w.VRayPlugin.IsTopLevelPlugin()) : Enumerable.Empty<VRayPluginWrapper>();
             VPropsSerializer.SerializePropsToXML(fileName, properties, exportedMaterialPlugins, includedScope);
         }
 
@@ -165,6 +165,7 @@ namespace Chaos.VRay4Revit.Addin.DataContainers
             }
             catch(Exception ex)
             {
+                preventProjectChanged = false;
                 VRayForRevitLog.Error(ex.ToString());
                 //Rethrow the exception to maintain the original call stact
                 throw;
