@@ -25,9 +25,9 @@ namespace Chaos.VRay4Revit.Addin.Export.Helpers
 
             var sectionBox    = view.GetSectionBox();
 
-            // This maps the section box into the coordinates the caller's transform points to, the
-            // reverse direction of the cut-element query below.
-            var boxTransform  = sectionBox.Transform * transform.Inverse;
+            // This maps the section box into the coordinates of the document that the caller's
+            // transform places in the host: the box's own transform first, then the inverse.
+            var boxTransform  = transform.Inverse * sectionBox.Transform;
             var sectionOutline = new Outline(boxTransform.OfPoint(sectionBox.Min),
                                              boxTransform.OfPoint(sectionBox.Max));
 
@@ -173,9 +173,9 @@ namespace Chaos.VRay4Revit.Addin.Export.Helpers
         {
             var intersectsFilter = new BoundingBoxIntersectsFilter(outline, tolerance);
             // The negative tolerance shrinks the inside test while the intersects test grows, so
-            // the OR keeps anything near or across the boundary.
+            // the AND keeps anything near or across the boundary.
             var isInsideFilter = new BoundingBoxIsInsideFilter(outline, -tolerance, true);
-            var filter = new LogicalOrFilter(intersectsFilter, isInsideFilter);
+            var filter = new LogicalAndFilter(intersectsFilter, isInsideFilter);
             return GetElements(document, view, filter);
         }
 
