@@ -528,7 +528,7 @@ namespace Chaos.VRay4Revit.Addin
                 originalTransforms = new List<Transform>();
                 // Stack enumeration runs from top to bottom, and Reverse gives the chain from the
                 // outermost link inward.
-                originalTransforms.AddRange(documentTransforms.Reverse());
+                originalTransforms.AddRange(this.originalTransforms.Reverse());
                 originalTransforms.Add(geometryNode.Transform);
               }
               CreateRendererNode(geometryNode.NodeName, geometryNode.Geometry, geometryNode.Material, tr,
