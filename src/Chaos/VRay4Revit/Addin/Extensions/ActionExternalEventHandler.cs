@@ -17,16 +17,22 @@ namespace Chaos.VRay4Revit.Addin.Extensions
         /// </summary>
         public void Raise(string key, System.Action action)
         {
-            actions[key] = action;
+            lock (actions) actions[key] = action;
             Raise(null);
         }
 
         public override void Execute(UIApplication app, object args)
         {
-            // Actions run in insertion order. The queue is cleared only after all have run, so an
-            // exception leaves every action still queued.
-            foreach (DictionaryEntry pair in actions) ((System.Action)pair.Value).Invoke();
-            actions.Clear();
+            // Actions run in insertion order. The queue is cleared before they run, so an
+            // exception does not leave actions queued to run again.
+            DictionaryEntry[] pending;
+            lock (actions)
+            {
+                pending = new DictionaryEntry[actions.Count];
+                actions.CopyTo(pending, 0);
+                actions.Clear();
+            }
+            foreach (DictionaryEntry pair in pending) ((System.Action)pair.Value).Invoke();
         }
     }
 }
