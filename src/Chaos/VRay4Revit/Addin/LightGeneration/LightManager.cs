@@ -58,8 +58,6 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
         {
           if (current2 is Parameter parameter && parameter.Definition is InternalDefinition definition && definition.BuiltInParameter == BuiltInParameter.FAMILY_LEVEL_PARAM)
           {
-            parameter.Set(1);
-
             bool lightOn = lightGroupMgr.IsLightOn(currentViewId, current.Id);
 
             float lightDimmer = (float)lightGroupMgr.GetLightDimmer(currentViewId, current.Id);
