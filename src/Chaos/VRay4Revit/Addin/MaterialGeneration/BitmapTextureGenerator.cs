@@ -75,9 +75,11 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
       {
         texPlugin.ColorMult = TintColor;
       }
-      
-      // An amount within tolerance of 1 is stored as exactly 1.0.
-      texPlugin.ColorMult =  rgbAmount.NearEqual(1.0) ? 1.0 : rgbAmount;
+      else
+      {
+        // An amount within tolerance of 1 is stored as exactly 1.0.
+        texPlugin.ColorMult =  rgbAmount.NearEqual(1.0) ? 1.0 : rgbAmount;
+      }
 
       return texPlugin;
     }
