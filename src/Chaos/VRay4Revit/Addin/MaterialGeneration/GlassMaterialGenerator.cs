@@ -173,13 +173,13 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
             brdf.FresnelIorLock = false;
             // This is a fifth-degree polynomial in reflectance. For example, reflectance 0 gives
             // exactly 1.0.
-            brdf.FresnelIor =
+            brdf.FresnelIor = (float)(
                 1
                   + (reflectanceAmount * 6.702796)
                   - (Math.Pow(reflectanceAmount, 2) * 41.15953)
                   + (Math.Pow(reflectanceAmount, 3) * 147.7031)
                   - (Math.Pow(reflectanceAmount, 4) * 113.5346)
-                  + (Math.Pow(reflectanceAmount, 5) * 18.28824);
+                  + (Math.Pow(reflectanceAmount, 5) * 18.28824));
 
             brdf.RefractIor = (float)refractIor;
         }
