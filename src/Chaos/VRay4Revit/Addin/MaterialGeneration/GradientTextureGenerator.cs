@@ -84,7 +84,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
             // Initialize noise parameters
             texGradRamp.NoiseType = noiseTypeByRevitGradientNoise[gradientNoise];
             // Asset values are doubles; the plugin takes floats, so precision is narrowed.
-            texGradRamp.NoiseAmount = (float)noiseAmount;
+            texGradRamp.NoiseAmount = gradientNoise == GradientNoise.Off ? 0f : (float)noiseAmount;
             texGradRamp.NoiseTresholdHigh = (float)noiseHigh;
             texGradRamp.NoiseLevels = (float)noiseLevels;
             texGradRamp.NoiseTresholdLow = (float)noiseLow;
