@@ -29,8 +29,8 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration.TextureGenerators
                 }
                 autodeskEnvironmentTexturesPaths = new Dictionary<int, DirectoryInfo>();
                 // The table is built once on first use and covers levels 1 to
-                // MAX_ADSK_QUALITY_LEVEL - 1. Levels without a directory are left out.
-                for (int level = 1; level < MAX_ADSK_QUALITY_LEVEL; level++)
+                // MAX_ADSK_QUALITY_LEVEL. Levels without a directory are left out.
+                for (int level = 1; level <= MAX_ADSK_QUALITY_LEVEL; level++)
                 {
                     string directory = TextureGenerator.FindAutodeskLibrarySubpath(level, "Environments\\SunAndSky\\Presets");
                     if (!string.IsNullOrEmpty(directory) && !autodeskEnvironmentTexturesPaths.ContainsKey(level))
