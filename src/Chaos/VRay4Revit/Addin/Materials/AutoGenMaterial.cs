@@ -222,6 +222,7 @@ namespace Chaos.VRay4Revit.Addin.Materials
 						return;
 					}
 
+					Transparency = TransparencyType.Opaque;
 					break;
 				case RevitMaterialType.Glazing:
 				case RevitMaterialType.Water:
