@@ -435,6 +435,7 @@ namespace Chaos.VRay4Revit.Addin.Materials
         /// </summary>
         private void ReloadFile()
         {
+            materialIndexStrings.Clear();
             FindSubMaterials(ResolvedFilePath, materialIndexStrings);
             OnPropertyChanged(nameof(MaterialIndexVisible));
             OnPropertyChanged(nameof(MaterialIndexStrings));
@@ -496,6 +497,9 @@ namespace Chaos.VRay4Revit.Addin.Materials
 
                     break;
                 }
+                default:
+                    newPlugin = InvalidMaterialMap(renderer, options.AssetBrowserModel.UnmappedMaterialFromVRay);
+                    break;
             }
 
             // When the plugin name changes, such as between .vrmat and .vrscan, the old plugin is
