@@ -898,8 +898,8 @@ namespace Chaos.VRay4Revit.Addin.Models
                     "Background Scale X",
                     "1",
                     PropertyScope.Environment);
-            // Scale X is loaded while the lock is still at its field default (true, ratio 1), so Y
-            // is set to X here. The stored Y loaded next overrides it.
+            // The lock is released while the scales load, so that X does not rewrite the stored Y.
+            this.isBackgroundScaleLocked = false;
             if (!string.IsNullOrEmpty(mProp.Value))
             {
                 this.BackgroundScaleX = Convert.ToSingle(mProp.Value, CultureInfo.InvariantCulture);
