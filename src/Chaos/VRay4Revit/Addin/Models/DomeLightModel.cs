@@ -402,6 +402,13 @@ namespace Chaos.VRay4Revit.Addin.Models
                 UseDomeLightImage = Convert.ToBoolean(value: useDomeImageProperty.Value, provider: CultureInfo.InvariantCulture);
             }
 
+            var adaptiveSettingProperty = project.GetDocProperty(key: "adaptiveDomeLight", label: "Adaptive Dome Light", defaultValue: bool.FalseString,
+                                                                 scope: PropertyScope.Environment);
+            if (bool.TryParse(value: adaptiveSettingProperty.Value, result: out bool adaptiveValue))
+            {
+                AdaptiveDomeLight = adaptiveValue;
+            }
+
             var rotationProperty = project.GetDocProperty(key: "domeLightRotation", label: "Dome Light Rotation H (rad)", defaultValue: "0.0",
                                                           scope: PropertyScope.Environment);
             if (!string.IsNullOrEmpty(value: rotationProperty.Value))
