@@ -416,10 +416,7 @@ namespace Chaos.VRay4Revit.Addin.Models
                 case EnvironmentType.None:
                     // LightMode is set to 0 only when there is no environment light and no
                     // artificial lights.
-                    if (!UseArtificialLights)
-                    {
-                        envfog.LightMode = 0;
-                    }
+                    envfog.LightMode = UseArtificialLights ? 2 : 0;
 
                     break;
                 case EnvironmentType.Sun:
