@@ -441,13 +441,11 @@ namespace Chaos.VRay4Revit.Addin.Models
             }
 
             AssetBrowserModel assetBrowser = interactiveUpdates.Options.AssetBrowserModel;
-            if (assetBrowser.MaterialOverrideMode == MaterialOverrideMode.RevitShading)
+            if (assetBrowser.MaterialOverrideMode != MaterialOverrideMode.RevitShading)
             {
-                // No global override, the asset is always the same
-                return;
+                // The global override follows the transparency; in Revit shading the asset is always the same
+                ApplyMaterial();
             }
-
-            ApplyMaterial();
 
             // Watch the Material Override's current material, if we're still interested for the current mode
             if (args == TransparencyType.Opaque)
@@ -518,6 +516,10 @@ namespace Chaos.VRay4Revit.Addin.Models
             else
             {
                 mat = autoGenMaterial.Transparency == TransparencyType.Opaque ? options.AssetBrowserModel.OpaqueMaterialOverride.CurrentMaterial : options.AssetBrowserModel.TransparentMaterialOverride.CurrentMaterial;
+                if (mat != null && options.AssetBrowserModel.KeepReliefPattern)
+                {
+                    mat = autoGenMaterial;
+                }
             }
             if (mat == null)
             {
