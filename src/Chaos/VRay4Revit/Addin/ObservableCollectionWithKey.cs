@@ -77,11 +77,20 @@ namespace Chaos.VRay4Revit.Addin
 
       protected override void SetItem(int index, TValue item)
       {
-         // The replaced item keeps its dictionary entry if its key differs from the new item's,
-         // and it is not disposed.
+         // The replaced item's key is dropped before the new item's key is mapped, and the
+         // replaced item is disposed unless it is the same object as the new item.
+         TValue oldItem = this[index];
+
          base.SetItem(index, item);
 
+         dict.Remove(oldItem.Key);
+
          dict[item.Key] = item;
+
+         if (!ReferenceEquals(oldItem, item) && oldItem is IDisposable)
+         {
+            (oldItem as IDisposable).Dispose();
+         }
       }
 
       #region IDisposable Support
