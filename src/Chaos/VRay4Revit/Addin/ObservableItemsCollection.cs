@@ -19,9 +19,9 @@ namespace Chaos.VRay4Revit.Addin
 
         void ObservableItemCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            // Handlers are hooked only on Add and unhooked only on Remove; Replace and Reset leave
-            // subscriptions as they were.
-            if (e.Action == NotifyCollectionChangedAction.Remove)
+            // Handlers are unhooked from old items and hooked to new items; ClearItems unhooks
+            // before a Reset.
+            if (e.OldItems != null)
             {
                 foreach (T item in e.OldItems)
                 {
@@ -31,7 +31,7 @@ namespace Chaos.VRay4Revit.Addin
                     }
                 }
             }
-            else if (e.Action == NotifyCollectionChangedAction.Add)
+            if (e.NewItems != null)
             {
                 foreach (T item in e.NewItems)
                 {
@@ -41,6 +41,19 @@ namespace Chaos.VRay4Revit.Addin
                     }
                 }
             }
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (T item in this)
+            {
+                if (item is INotifyPropertyChanged)
+                {
+                    (item as INotifyPropertyChanged).PropertyChanged -= new PropertyChangedEventHandler(this.ItemPropertyChanged);
+                }
+            }
+
+            base.ClearItems();
         }
 
         /// <summary>
