@@ -17,6 +17,7 @@ namespace Chaos.VRay4Revit.Addin
 	{
 		private readonly CollectionViewSource tagsView;
 		private readonly ObservableCollection<SwarmTag> tags = new ObservableCollection<SwarmTag>();
+		private int refreshVersion;
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="SwarmViewModel"/> class.
@@ -179,6 +180,7 @@ namespace Chaos.VRay4Revit.Addin
 		/// </summary>
 		private async void RefreshTagsList(object parameter = null)
 		{
+			var version = ++refreshVersion;
 			// Detach first so dropped items cannot rewrite Model.Tags.
 			foreach (var tag in tags)
 			{
@@ -189,6 +191,12 @@ namespace Chaos.VRay4Revit.Addin
 
 			// Resume on the captured UI context, since the collection is bound to a view.
 			var swarmTags = await Model.GetAllNodeTags().ConfigureAwait(true);
+
+			// A newer refresh has started meanwhile; it fills the list instead.
+			if (version != refreshVersion)
+			{
+				return;
+			}
 
 			// A null result leaves the list empty.
 			if (swarmTags != null)
