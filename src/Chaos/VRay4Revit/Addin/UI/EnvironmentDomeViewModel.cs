@@ -181,8 +181,20 @@ namespace Chaos.VRay4Revit.Addin.UI
 					break;
 				}
 				case nameof(DomeLightModel.UseDomeLightImage):
+				{
+					OnPropertyChanged(nameof(UseImage));
+					break;
+				}
 				case nameof(DomeLightModel.DomeLightRotationVertical):
+				{
+					OnPropertyChanged(nameof(ImageRotationVertical));
+					break;
+				}
 				case nameof(DomeLightModel.DomeLightRotationHorizontal):
+				{
+					OnPropertyChanged(nameof(ImageRotationHorizontal));
+					break;
+				}
 				case nameof(DomeLightModel.DomeLightColor):
 				case nameof(DomeLightModel.DomeLightIntensity):
 				case nameof(DomeLightModel.CameraIndicator):
