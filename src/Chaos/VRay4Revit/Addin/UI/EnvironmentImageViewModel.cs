@@ -47,6 +47,8 @@ namespace Chaos.VRay4Revit.Addin.UI
 		private Bitmap currentImage;
 		private bool previewVisible;
 		private bool imageLoading;
+		private readonly object imageLock = new object();
+		private readonly object loadLock = new object();
 
 		#endregion
 
@@ -72,7 +74,7 @@ namespace Chaos.VRay4Revit.Addin.UI
 				// Loading runs off the UI thread; nothing loads while no image path is set.
 				if (previewVisible && HasImage)
 				{
-					Task.Run(() => ShowImagePreview());
+					Task.Run(() => { lock (loadLock) { ShowImagePreview(); } });
 				}
 			}
 		}
@@ -160,7 +162,13 @@ namespace Chaos.VRay4Revit.Addin.UI
 		/// </summary>
 		public ImageSource PreviewImageSource
 		{
-			get => currentImage?.ToBitmapSource();
+			get
+			{
+				lock (imageLock)
+				{
+					return currentImage?.ToBitmapSource();
+				}
+			}
 		}
 
 		/// <summary>
@@ -276,15 +284,18 @@ namespace Chaos.VRay4Revit.Addin.UI
 					// Tone mapping lets high dynamic range images display; if it fails, the
 					// untouched bitmap is shown instead.
 					tonemappedBitmap = FreeImage.TmoReinhard05(bitmap, 0, 0);
-					currentImage = FreeImage.GetBitmap(tonemappedBitmap.IsNull ? bitmap : tonemappedBitmap);
-					if (ImageFlipHorizontal)
+					lock (imageLock)
 					{
-						currentImage.RotateFlip(RotateFlipType.RotateNoneFlipX);
-					}
-					if (ImageFlipVertical)
-					{
-						// Rotating 180 degrees and then flipping on X gives a vertical flip.
-						currentImage.RotateFlip(RotateFlipType.Rotate180FlipX);
+						currentImage = FreeImage.GetBitmap(tonemappedBitmap.IsNull ? bitmap : tonemappedBitmap);
+						if (ImageFlipHorizontal)
+						{
+							currentImage.RotateFlip(RotateFlipType.RotateNoneFlipX);
+						}
+						if (ImageFlipVertical)
+						{
+							// Rotating 180 degrees and then flipping on X gives a vertical flip.
+							currentImage.RotateFlip(RotateFlipType.Rotate180FlipX);
+						}
 					}
 
 					OnPropertyChanged(nameof(PreviewImageSource));
@@ -322,8 +333,11 @@ namespace Chaos.VRay4Revit.Addin.UI
 		/// </summary>
 		public void ClearImagePreview()
 		{
-			currentImage?.Dispose();
-			currentImage = null;
+			lock (imageLock)
+			{
+				currentImage?.Dispose();
+				currentImage = null;
+			}
 		}
 
 		private void ClearImageData()
@@ -352,13 +366,19 @@ namespace Chaos.VRay4Revit.Addin.UI
 				case VRayOptions.FlipImageDirection.Horizontal:
 					// The bitmap is flipped in place rather than reloaded, and the flag is toggled
 					// to match it.
-					currentImage?.RotateFlip(RotateFlipType.RotateNoneFlipX);
-					ImageFlipHorizontal = !ImageFlipHorizontal;
+					lock (imageLock)
+					{
+						currentImage?.RotateFlip(RotateFlipType.RotateNoneFlipX);
+						ImageFlipHorizontal = !ImageFlipHorizontal;
+					}
 
 					break;
 				case VRayOptions.FlipImageDirection.Vertical:
-					currentImage?.RotateFlip(RotateFlipType.Rotate180FlipX);
-					ImageFlipVertical = !ImageFlipVertical;
+					lock (imageLock)
+					{
+						currentImage?.RotateFlip(RotateFlipType.Rotate180FlipX);
+						ImageFlipVertical = !ImageFlipVertical;
+					}
 					break;
 			}
 		}
@@ -373,7 +393,7 @@ namespace Chaos.VRay4Revit.Addin.UI
 			if (PreviewVisible && HasImage)
 			{
 				// The new file is loaded in the background only while the preview is open.
-				Task.Run(() => ShowImagePreview());
+				Task.Run(() => { lock (loadLock) { ShowImagePreview(); } });
 			}
 		}
 	}
