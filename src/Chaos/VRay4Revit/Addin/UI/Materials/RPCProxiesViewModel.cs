@@ -312,6 +312,7 @@ namespace Chaos.VRay4Revit.Addin.UI.Materials
 			OnPropertyChanged(nameof(MaterialEntries));
 
 			OnPropertyChanged(nameof(ShowLightsEnabled));
+			OnPropertyChanged(nameof(LightsEnabled));
 		}
 
 		private void OnRPCProxyViewModelPropertyChanged(object sender, PropertyChangedEventArgs e)
