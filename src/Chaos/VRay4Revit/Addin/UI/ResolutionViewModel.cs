@@ -189,6 +189,7 @@ namespace Chaos.VRay4Revit.Addin.UI
                 // A null selection is ignored, so clearing the combo box leaves the resolution
                 // unchanged.
                 if (value == null) return;
+                Width = value.Width;
                 Height = value.Height;
             }
         }
@@ -249,6 +250,7 @@ namespace Chaos.VRay4Revit.Addin.UI
                 // parsed back. Invalid or non-positive input re-raises the property so the box
                 // reverts to the current value.
                 if (string.IsNullOrEmpty(value) || !double.TryParse(value.TrimEnd('\'', 'm').Trim(),
+                    NumberStyles.Number, CultureInfo.InvariantCulture,
                     out var widthValueInUnit) || widthValueInUnit <= 0.0)
                 {
                     OnPropertyChanged(nameof(PrinterWidth));
@@ -272,6 +274,7 @@ namespace Chaos.VRay4Revit.Addin.UI
             set
             {
                 if (string.IsNullOrEmpty(value) || !double.TryParse(value.TrimEnd('\'', 'm').Trim(),
+                    NumberStyles.Number, CultureInfo.InvariantCulture,
                     out var heightValueInUnit) || heightValueInUnit <= 0.0)
                 {
                     OnPropertyChanged(nameof(PrinterHeight));
