@@ -12,6 +12,9 @@ namespace Chaos.VRay4Revit.Addin.Utility {
 		[DllImport("user32.dll")]
 		private static extern IntPtr GetDC(IntPtr hWnd);
 
+		[DllImport("user32.dll")]
+		private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
 		/// <summary>
 		/// Reads the horizontal logical DPI of the main window's DC and divides by 96. For example,
 		/// 144 gives 1.5.
@@ -22,6 +25,7 @@ namespace Chaos.VRay4Revit.Addin.Utility {
 			//you must get the DC
 			IntPtr hdc = GetDC(mainWindowHandle);
 			int LogicalScreenHeight = GetDeviceCaps(hdc, LogPixelsX);
+			ReleaseDC(mainWindowHandle, hdc);
 
 			double ScalingFactor = LogicalScreenHeight / 96.0; // 96 default
 			return ScalingFactor;
