@@ -151,7 +151,7 @@ namespace Chaos.VRay4Revit.Addin
             IEnumerable<Element> vrayScenes = new FilteredElementCollector(e.Document)
                 .WhereElementIsNotElementType()
                 .OfClass(typeof(FamilyInstance))
-                .Where(fi => fi.Name == VRaySceneHelper.FamilyName);
+                .Where(fi => fi is FamilyInstance instance && instance.Symbol.FamilyName == VRaySceneHelper.FamilyName);
 
             foreach (Element vrayScene in vrayScenes)
             {
