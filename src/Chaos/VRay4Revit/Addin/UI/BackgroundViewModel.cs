@@ -461,10 +461,17 @@ namespace Chaos.VRay4Revit.Addin.UI
 					OnPropertyChanged(nameof(IsBackgroundScaleUnlocked));
 					break;
 
-				case nameof(Model.BackgroundType):
 				case nameof(Model.UseBackgroundImage):
+					OnPropertyChanged(nameof(UseImage));
+					break;
 				case nameof(Model.BackgroundRotationVertical):
+					OnPropertyChanged(nameof(ImageRotationVertical));
+					break;
 				case nameof(Model.BackgroundRotationHorizontal):
+					OnPropertyChanged(nameof(ImageRotationHorizontal));
+					break;
+
+				case nameof(Model.BackgroundType):
 				case nameof(Model.BackgroundColor):
 				case nameof(Model.BackgroundIntensity):
 				case nameof(Model.BackgroundPlacement):
