@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Autodesk.Revit.DB;
 using Chaos.VRay4Revit.Addin;
 using Chaos.VRay4Revit.Addin.AssetEditor;
@@ -28,6 +29,7 @@ namespace Chaos.VRay4Revit.Tests
         private readonly AssetEditorServer server;
         private readonly Channel channel;
         private readonly Host.HostClient client;
+        private bool serverShutDown;
 
         public AssetEditorTests()
         {
@@ -42,7 +44,7 @@ namespace Chaos.VRay4Revit.Tests
         public void Dispose()
         {
             channel.ShutdownAsync().Wait(TimeSpan.FromSeconds(5));
-            server.ShutdownSync();
+            if (!serverShutDown) server.ShutdownSync();
             project.Dispose();
         }
 
@@ -100,9 +102,9 @@ namespace Chaos.VRay4Revit.Tests
         }
 
         /// <summary>
-        /// A material made in the editor with a bitmap it links to is saved to a .vrmat file and
-        /// loaded back: the copy gets a free name for itself and its bitmap, its link follows, and
-        /// the bitmap's relative file is resolved beside the .vrmat.
+        /// A material made in the editor with two bitmaps it links to is saved to a .vrmat file and
+        /// loaded back: the copy gets a free name for itself and its bitmaps, its links follow, and
+        /// each bitmap's relative file is resolved beside the .vrmat.
         /// </summary>
         [Fact]
         public void SaveToVRMatAndLoadItBack()
@@ -110,12 +112,18 @@ namespace Chaos.VRay4Revit.Tests
             var bitmap = new VRayPlugin { Name = "/Oak/Bitmap", Class = "TexBitmap", Type = "texture" };
             bitmap.Parameters["file"] = "wood.png";
             bitmap.ParameterTypes["file"] = "string";
+            var bump = new VRayPlugin { Name = "/Oak/Bump", Class = "TexBitmap", Type = "texture" };
+            bump.Parameters["file"] = "grain.png";
+            bump.ParameterTypes["file"] = "string";
             var material = Material("/Oak", "Color(0.5, 0.25, 0.125)");
             material.Parameters["diffuse_tex"] = "/Oak/Bitmap";
             material.ParameterTypes["diffuse_tex"] = "plugin";
+            material.Parameters["bump_map"] = "/Oak/Bump";
+            material.ParameterTypes["bump_map"] = "plugin";
             material.Parameters["reflect_glossiness"] = "0.75";
             material.ParameterTypes["reflect_glossiness"] = "float";
             client.CreatePlugin(new CreatePluginRequest { Plugin = bitmap }, deadline: Deadline);
+            client.CreatePlugin(new CreatePluginRequest { Plugin = bump }, deadline: Deadline);
             client.CreatePlugin(new CreatePluginRequest { Plugin = material }, deadline: Deadline);
             var folder = Path.GetDirectoryName(document.PathName);
             var vrmat = Path.Combine(folder, "oak.vrmat");
@@ -136,8 +144,36 @@ namespace Chaos.VRay4Revit.Tests
             var bitmapCopy = client.GetPlugin(new GetPluginRequest { Name = "/Oak#1/Bitmap" }, deadline: Deadline).Plugin;
             Assert.Equal("TexBitmap", bitmapCopy.Class);
             Assert.Equal(Path.Combine(folder, "wood.png"), bitmapCopy.Parameters["file"]);
+            var bumpCopy = client.GetPlugin(new GetPluginRequest { Name = "/Oak#1/Bump" }, deadline: Deadline).Plugin;
+            Assert.Equal(Path.Combine(folder, "grain.png"), bumpCopy.Parameters["file"]);
             AddinTestContext.Host.RaiseIdling();
             Assert.Contains(StoredPlugins(), p => p.Name == "/Oak#1" && p.Parameters["diffuse_tex"] == "/Oak#1/Bitmap");
+        }
+
+        /// <summary>
+        /// The editor's event stream gets notifications sent back to back, in order, and shutting
+        /// the server down ends the stream although the editor sends nothing.
+        /// </summary>
+        [Fact]
+        public void EditorEventStreamGetsTheNotificationsAndShutdownEndsIt()
+        {
+            using (var call = client.NotifyEventStream())
+            {
+                // Notifications are dropped until the server holds the stream.
+                var next = call.ResponseStream.MoveNext();
+                while (!next.Wait(50)) server.RefreshUI();
+
+                server.RefreshUI();
+                server.SelectPlugin("/Oak");
+                while (call.ResponseStream.Current.SelectPlugin == null)
+                {
+                    Assert.True(call.ResponseStream.MoveNext().Wait(TimeSpan.FromSeconds(10)));
+                }
+
+                Assert.Equal("/Oak", call.ResponseStream.Current.SelectPlugin.Name);
+                serverShutDown = true;
+                Assert.True(Task.Run(() => server.ShutdownSync()).Wait(TimeSpan.FromSeconds(10)));
+            }
         }
 
         [Fact]

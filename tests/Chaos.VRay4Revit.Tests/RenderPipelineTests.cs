@@ -285,8 +285,8 @@ namespace Chaos.VRay4Revit.Tests
         }
 
         /// <summary>
-        /// A VRayScene family instance whose file is set gets the file's box and size from the
-        /// project's scene helper at the host's next Idling.
+        /// A VRayScene family instance, of a type named otherwise than the family, whose file is set
+        /// gets the file's box and size from the project's scene helper at the host's next Idling.
         /// </summary>
         [Fact]
         public void VRaySceneInstanceTakesTheBoxOfItsFileAtIdling()

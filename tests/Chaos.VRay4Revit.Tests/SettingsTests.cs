@@ -33,6 +33,11 @@ namespace Chaos.VRay4Revit.Tests
                 // Custom keeps the width; the view's crop region would recompute it on reopening.
                 options.ResolutionModel.RatioMode = VRayResolutionRatio.Custom;
                 options.ResolutionModel.Width = 1234;
+                options.EnvironmentOptions.DomeLightModel.AdaptiveDomeLight = true;
+                var background = options.EnvironmentOptions.BackgroundModel;
+                background.IsBackgroundScaleLocked = false;
+                background.BackgroundScaleX = 2;
+                background.IsBackgroundScaleLocked = true;
                 AddinTestContext.Host.RaiseIdling();
             }
 
@@ -42,6 +47,10 @@ namespace Chaos.VRay4Revit.Tests
                 Assert.Equal("1234", Stored(reopened, Width));
                 Assert.Equal(VRayResolutionRatio.Custom, reopened.ResolutionModel.RatioMode);
                 Assert.Equal(1234, reopened.ResolutionModel.Width);
+                Assert.True(reopened.EnvironmentOptions.DomeLightModel.AdaptiveDomeLight);
+                // The locked scales keep their stored ratio of 2:1.
+                reopened.EnvironmentOptions.BackgroundModel.BackgroundScaleX = 4;
+                Assert.Equal(2f, reopened.EnvironmentOptions.BackgroundModel.BackgroundScaleY);
             }
         }
 
