@@ -230,7 +230,7 @@ namespace Chaos.VRay4Revit.Addin
 		/// Each toggle rewrites Model.Tags with all enabled names; a reported Tags change then
 		/// rebuilds this list.
 		/// </summary>
-		private void TagStateItemOnEnabledChanged(object sender, EventArgs е) => Model.Tags = tags.Where(t => t.Enabled).Select(t => t.Tag).ToArray();
+		private void TagStateItemOnEnabledChanged(object sender, EventArgs e) => Model.Tags = tags.Where(t => t.Enabled).Select(t => t.Tag).ToArray();
 
 		/// <summary>
 		/// Any disabled tag means enable all; if all are enabled, or the list is empty, the
