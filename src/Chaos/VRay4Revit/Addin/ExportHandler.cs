@@ -292,7 +292,7 @@ namespace Chaos.VRay4Revit.Addin
           modifiedElementsStack.Peek().Add(elementId);
         }
 
-        var elementHasPoints = false;
+        var isVRayScene = false;
         var isNonRPCProxyCategory = false;
         if (element is FamilyInstance familyInstance)
         {
@@ -305,7 +305,7 @@ namespace Chaos.VRay4Revit.Addin
           // and it is never cached.
           if (familyInstance.Symbol.FamilyName == "VRayScene")
           {
-            elementHasPoints = true;
+            isVRayScene = true;
           }
 
           isNonRPCProxyCategory = RevitExtensions.NonRPCProxyCategoriesIntArray
@@ -313,9 +313,9 @@ namespace Chaos.VRay4Revit.Addin
         }
 
         var eligibleForCaching =
-          !elementHasPoints && context.CacheOptions.CachingEnabled && IsElementEligibleForCaching(elementId);
+          !isVRayScene && context.CacheOptions.CachingEnabled && IsElementEligibleForCaching(elementId);
         exportInfo.ElementInfos.Push(
-          new ElementInfo(elementId, element.Name, eligibleForCaching, elementHasPoints, isNonRPCProxyCategory));
+          new ElementInfo(elementId, element.Name, eligibleForCaching, isVRayScene, isNonRPCProxyCategory));
 
         // Every element gets its own geometry collector, which is filled by OnPolymesh and drained
         // and popped in OnElementEnd.
