@@ -477,7 +477,7 @@ namespace Chaos.VRay4Revit.Addin
       {
         // A link node is a GroupNode. Its symbol id is the RevitLinkType, and that id is also the
         // key for the link cache.
-        var instanceId = ((GroupNode)node).GetSymbolId();
+        var instanceId = node.GetSymbolId();
         var revitLinkType = documents.Peek().Item1.GetElement(instanceId) as RevitLinkType;
         var linkDocument = node.GetDocument();
 
