@@ -812,18 +812,18 @@ namespace Chaos.VRay4Revit.Addin
                 documentChange.DeletedElements.Count == 0 &&
                 document.GetElement(new ElementId(documentChange.ModifiedElements.Single())) is View3D view)
             {
-                foreach (var elementState in elementsState)
+                foreach (var entry in elementsState)
                 {
-                    var element = document.GetElement(new ElementId(elementState.Key));
-                    var elementState2 = elementState.Value;
+                    var element = document.GetElement(new ElementId(entry.Key));
+                    var elementState = entry.Value;
                     var visible = element.IsVisible(document, view);
 
-                    if (visible != elementState2.IsVisible)
+                    if (visible != elementState.IsVisible)
                     {
-                        elementState2.IsVisible = visible;
-                        foreach (var pluginManualName in elementState.Value.TransformsByNode.Keys)
+                        elementState.IsVisible = visible;
+                        foreach (var nodeName in elementState.TransformsByNode.Keys)
                         {
-                            var node = renderer.GetPlugin<Node>(pluginManualName);
+                            var node = renderer.GetPlugin<Node>(nodeName);
                             if (node != null)
                             {
                                 node.Visible = visible;
