@@ -850,11 +850,9 @@ namespace Chaos.VRay4Revit.Addin
                 ProcessShownHiddenElements(renderer, document, documentChange);
                 ProcessDesignOptions(documentChange);
                 ProcessDeletedElements(documentChange);
-                // The first tuple item is the set of elements updated by transform only; it is
-                // passed on as elementsToSkip.
-                var (affectedElements, elementsToExport) = ProcessAddedAndModifiedElements(documentChange, document);
+                var (elementsToSkip, elementsToExport) = ProcessAddedAndModifiedElements(documentChange, document);
                 if (elementsToExport.Count > 0)
-                    PerformInteractiveExport(document, affectedElements, elementsToExport);
+                    PerformInteractiveExport(document, elementsToSkip, elementsToExport);
             }
 
             catch (Exception e)
