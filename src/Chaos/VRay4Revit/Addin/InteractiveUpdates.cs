@@ -1139,9 +1139,9 @@ namespace Chaos.VRay4Revit.Addin
             public HashSet<int> ModifiedElements { get; }
             public HashSet<int> DeletedElements { get; }
 
-            public DocumentChange(HashSet<int> addedElemetns, HashSet<int> modifiedElements, HashSet<int> deletedElements)
+            public DocumentChange(HashSet<int> addedElements, HashSet<int> modifiedElements, HashSet<int> deletedElements)
             {
-                this.AddedElements = addedElemetns;
+                this.AddedElements = addedElements;
                 this.ModifiedElements = modifiedElements;
                 this.DeletedElements = deletedElements;
             }
