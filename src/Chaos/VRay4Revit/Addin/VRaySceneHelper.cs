@@ -298,23 +298,22 @@ namespace Chaos.VRay4Revit.Addin
                 // Z. With a cached size of (2, 4, 6) and a new width of 3, ratio is 1.5 and the
                 // target is (3, 6, 9). A cached zero on the driving axis gives an infinite ratio.
                 double ratio = 0;
-                // Despite its name, this holds the full target size, not a difference.
-                Vector dimensionsDifference = default(Vector);
+                Vector targetDimensions = default(Vector);
                 if (newDimensions.X != existingDimensions.X)
                 {
                     ratio = newDimensions.X / existingDimensions.X;
-                    dimensionsDifference = new Vector(newDimensions.X, existingDimensions.Y * ratio, existingDimensions.Z * ratio);
+                    targetDimensions = new Vector(newDimensions.X, existingDimensions.Y * ratio, existingDimensions.Z * ratio);
                 }
                 else if (newDimensions.Y != existingDimensions.Y)
                 {
                     ratio = newDimensions.Y / existingDimensions.Y;
                     // Inside this branch X is unchanged, so newDimensions.X equals the cached X.
-                    dimensionsDifference = new Vector(newDimensions.X * ratio, newDimensions.Y, existingDimensions.Z * ratio);
+                    targetDimensions = new Vector(newDimensions.X * ratio, newDimensions.Y, existingDimensions.Z * ratio);
                 }
                 else if (newDimensions.Z != existingDimensions.Z)
                 {
                     ratio = newDimensions.Z / existingDimensions.Z;
-                    dimensionsDifference = new Vector(newDimensions.X * ratio, existingDimensions.Y * ratio, newDimensions.Z);
+                    targetDimensions = new Vector(newDimensions.X * ratio, existingDimensions.Y * ratio, newDimensions.Z);
                 }
 
                 // The same ratio is later applied to the stored Min and Max values, so the bounds
@@ -322,7 +321,7 @@ namespace Chaos.VRay4Revit.Addin
                 this.EnqueueDimensionsUpdate(
                     activeDocument,
                     familyInstance.Id,
-                    dimensionsDifference,
+                    targetDimensions,
                     ratio);
             }
         }
