@@ -86,7 +86,7 @@ namespace Chaos.VRay4Revit.Addin
             List<Rectangle> taskbarLocations = new List<Rectangle>();
             foreach (Screen screen in Screen.AllScreens.Where(s => !s.Bounds.Equals(s.WorkingArea)))
             {
-                Rectangle tasbarRectangle = new Rectangle();
+                Rectangle taskbarRectangle = new Rectangle();
                 int leftDifference = System.Math.Abs(System.Math.Abs(screen.Bounds.Left) - System.Math.Abs(screen.WorkingArea.Left));
                 int topDifference = System.Math.Abs(System.Math.Abs(screen.Bounds.Top) - System.Math.Abs(screen.WorkingArea.Top));
                 // Right gap is the width left over after the left gap and the working area. For
@@ -96,35 +96,35 @@ namespace Chaos.VRay4Revit.Addin
 
                 if (leftDifference > 0)
                 {
-                    tasbarRectangle.X = screen.Bounds.Left;
-                    tasbarRectangle.Y = screen.Bounds.Top;
-                    tasbarRectangle.Width = leftDifference;
-                    tasbarRectangle.Height = screen.Bounds.Height;
+                    taskbarRectangle.X = screen.Bounds.Left;
+                    taskbarRectangle.Y = screen.Bounds.Top;
+                    taskbarRectangle.Width = leftDifference;
+                    taskbarRectangle.Height = screen.Bounds.Height;
                 }
                 else if (rightDifference > 0)
                 {
-                    tasbarRectangle.X = screen.WorkingArea.Right;
-                    tasbarRectangle.Y = screen.Bounds.Top;
-                    tasbarRectangle.Width = rightDifference;
-                    tasbarRectangle.Height = screen.Bounds.Height;
+                    taskbarRectangle.X = screen.WorkingArea.Right;
+                    taskbarRectangle.Y = screen.Bounds.Top;
+                    taskbarRectangle.Width = rightDifference;
+                    taskbarRectangle.Height = screen.Bounds.Height;
                 }
                 else if (topDifference > 0)
                 {
-                    tasbarRectangle.X = screen.WorkingArea.Left;
-                    tasbarRectangle.Y = screen.Bounds.Top;
-                    tasbarRectangle.Width = screen.WorkingArea.Width;
-                    tasbarRectangle.Height = topDifference;
+                    taskbarRectangle.X = screen.WorkingArea.Left;
+                    taskbarRectangle.Y = screen.Bounds.Top;
+                    taskbarRectangle.Width = screen.WorkingArea.Width;
+                    taskbarRectangle.Height = topDifference;
                 }
                 else if (bottomDifference > 0)
                 {
-                    tasbarRectangle.X = screen.WorkingArea.Left;
-                    tasbarRectangle.Y = screen.WorkingArea.Bottom;
-                    tasbarRectangle.Width = screen.WorkingArea.Width;
-                    tasbarRectangle.Height = bottomDifference;
+                    taskbarRectangle.X = screen.WorkingArea.Left;
+                    taskbarRectangle.Y = screen.WorkingArea.Bottom;
+                    taskbarRectangle.Width = screen.WorkingArea.Width;
+                    taskbarRectangle.Height = bottomDifference;
                 }
 
                 // If no side has a positive gap, an empty rectangle is still added.
-                taskbarLocations.Add(tasbarRectangle);
+                taskbarLocations.Add(taskbarRectangle);
             }
 
             return taskbarLocations;

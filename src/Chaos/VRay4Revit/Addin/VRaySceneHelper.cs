@@ -48,7 +48,7 @@ namespace Chaos.VRay4Revit.Addin
         /// instance, and changes are detected by comparing against it.
         /// </summary>
         private Dictionary<int, SceneInfo> vrayScenes = new Dictionary<int, SceneInfo>();
-        private Queue<BoundingBoxUpdateInfo> boudningBoxUpdateQueue = new Queue<BoundingBoxUpdateInfo>();
+        private Queue<BoundingBoxUpdateInfo> boundingBoxUpdateQueue = new Queue<BoundingBoxUpdateInfo>();
         private Queue<DimensionsUpdateInfo> dimensionsUpdateQueue = new Queue<DimensionsUpdateInfo>();
         private Queue<FilePathUpdateInfo> filePathUpdateQueue = new Queue<FilePathUpdateInfo>();
         private RenderLog renderLog;
@@ -373,7 +373,7 @@ namespace Chaos.VRay4Revit.Addin
 
         private void EnqueueBoundingBoxUpdate(Document document, ElementId familyInstanceId, BoundingBox boundingBox)
         {
-            this.boudningBoxUpdateQueue.Enqueue(new BoundingBoxUpdateInfo(document, familyInstanceId, boundingBox));
+            this.boundingBoxUpdateQueue.Enqueue(new BoundingBoxUpdateInfo(document, familyInstanceId, boundingBox));
         }
 
         private void EnqueueDimensionsUpdate(Document document, ElementId familyInstanceId, Vector dimensions, double ratio)
@@ -393,9 +393,9 @@ namespace Chaos.VRay4Revit.Addin
         /// </summary>
         private void OnApplicationIdling(object sender, IdlingEventArgs e)
         {
-            if (this.boudningBoxUpdateQueue.Count > 0)
+            if (this.boundingBoxUpdateQueue.Count > 0)
             {
-                BoundingBoxUpdateInfo updateInfo = this.boudningBoxUpdateQueue.Dequeue();
+                BoundingBoxUpdateInfo updateInfo = this.boundingBoxUpdateQueue.Dequeue();
                 this.UpdateBoundingBox(updateInfo);
             }
 
@@ -875,7 +875,7 @@ namespace Chaos.VRay4Revit.Addin
                 this.application.Idling -= this.OnApplicationIdling;
                 this.application = null;
                 this.vrayScenes = null;
-                this.boudningBoxUpdateQueue = null;
+                this.boundingBoxUpdateQueue = null;
                 this.dimensionsUpdateQueue = null;
                 this.filePathUpdateQueue = null;
             }
