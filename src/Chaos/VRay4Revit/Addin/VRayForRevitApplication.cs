@@ -108,8 +108,8 @@ namespace Chaos.VRay4Revit.Addin
             numberFormatInfo.NumberDecimalSeparator = ".";
 
             // The value is passed on unchanged as VRAY_VFB_UI_SCALE.
-            double monitorScalingPercent = MonitorScalingHelper.GetScalingFactorForMonitor();
-            VRay.Globals.SetEnvVar("VRAY_VFB_UI_SCALE", monitorScalingPercent.ToString(numberFormatInfo));
+            double monitorScalingFactor = MonitorScalingHelper.GetScalingFactorForMonitor();
+            VRay.Globals.SetEnvVar("VRAY_VFB_UI_SCALE", monitorScalingFactor.ToString(numberFormatInfo));
 
             // Try to load RPCPluginWrapper
             if (!TryLoadRPCPluginWrapper())
