@@ -197,7 +197,7 @@ namespace Chaos.VRay4Revit.Addin
       private void ForceLoadXCeedAssembly()
       {
          // Tell the JIT compiler to not optimize this, so that it stays here
-         var a = new IntegerUpDown();
+         var xceedControl = new IntegerUpDown();
       }
 
       public Result OnShutdown(UIControlledApplication application)
