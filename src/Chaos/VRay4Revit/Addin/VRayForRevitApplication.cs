@@ -162,7 +162,7 @@ namespace Chaos.VRay4Revit.Addin
 
                     // Revision is padded to two digits, so revision 5 becomes "05", and is passed
                     // before Build.
-                    vRayForRevitVersion = new SoftwareVersion(AssemblyVersion.Major.ToString(), AssemblyVersion.Minor.ToString(), AssemblyVersion.Revision.ToString("D2"), AssemblyVersion.Build.ToString(), branchnumber.ToString());
+                    vRayForRevitVersion = new SoftwareVersion(AssemblyVersion.Major.ToString(), AssemblyVersion.Minor.ToString(), AssemblyVersion.Revision.ToString("D2"), AssemblyVersion.Build.ToString(), branchnumber);
             }
 
             return vRayForRevitVersion;
