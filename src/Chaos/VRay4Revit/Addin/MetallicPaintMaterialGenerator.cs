@@ -34,7 +34,7 @@ namespace Chaos.VRay4Revit.Addin
                 RevitAssetPropertyParser.ToEnum("metallicpaint_pearl", properties, out pearl, defaultValue: Pearl.Disabled);
                 RevitAssetPropertyParser.ToDouble("metallicpaint_pearl_amount", properties, out pearlAmount, 0d);
                 RevitAssetPropertyParser.ToAColor("metallicpaint_pearl_color", properties, out pearlColor, VRay.AColor.White);
-                RevitAssetPropertyParser.ToDouble("metallicpaint_pearl_ior", properties, out pearlBlend, 0d);
+                RevitAssetPropertyParser.ToDouble("metallicpaint_pearl_ior", properties, out pearlIor, 0d);
 
                 // Topcoat
                 RevitAssetPropertyParser.ToEnum("metallicpaint_topcoat", properties, out topcoat, defaultValue: Topcoat.Matte);
@@ -177,7 +177,7 @@ namespace Chaos.VRay4Revit.Addin
 
         private readonly Pearl pearl;
         private readonly AColor pearlColor = VRay.AColor.White;
-        private readonly double pearlBlend;
+        private readonly double pearlIor;
         private readonly double pearlAmount;
 
         private readonly Topcoat topcoat = Topcoat.Matte;
