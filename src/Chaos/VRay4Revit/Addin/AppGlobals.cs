@@ -356,8 +356,8 @@ namespace Chaos.VRay4Revit.Addin
                 return;
             }
 
-            var pdocumentPathName = string.IsNullOrEmpty(e.Document.PathName) ? e.Document.Title : e.Document.PathName;
-            var prj = openProjects.SingleOrDefault(p => p.PathName.Equals(pdocumentPathName, StringComparison.InvariantCultureIgnoreCase));
+            var documentPathName = string.IsNullOrEmpty(e.Document.PathName) ? e.Document.Title : e.Document.PathName;
+            var prj = openProjects.SingleOrDefault(p => p.PathName.Equals(documentPathName, StringComparison.InvariantCultureIgnoreCase));
             if (prj is null)
             {
                 return;
