@@ -3,7 +3,7 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Events;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Events;
-using AssetProperty = Autodesk.Revit.Utility.Asset;
+using Asset = Autodesk.Revit.Utility.Asset;
 using Chaos.VRay4Revit.Addin.AssetEditor;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Extensions;
@@ -572,7 +572,7 @@ namespace Chaos.VRay4Revit.Addin
             }
         }
 
-        private void UpdateRevitMaterialMap(Autodesk.Revit.DB.Material material, DocumentInfo document, IDictionary<string, AssetProperty> allAppearances)
+        private void UpdateRevitMaterialMap(Autodesk.Revit.DB.Material material, DocumentInfo document, IDictionary<string, Asset> allAppearances)
         {
             string uniqueName = MaterialMapModel.GetMaterialMapUniqueName(material, document);
 
