@@ -186,8 +186,7 @@ namespace Chaos.VRay4Revit.Addin
             int major = version >> 16;
             int minor = (version >> 8) & 0xff;
             int bugfix = (version & 0xff);
-            var result = $"{major}.{minor:D2}.{bugfix:D2}";
-            return result;
+            return $"{major}.{minor:D2}.{bugfix:D2}";
         }
 
         private void OnDispatcherUnhandledException(Object sender, DispatcherUnhandledExceptionEventArgs e)

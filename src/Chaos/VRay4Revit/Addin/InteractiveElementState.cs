@@ -216,8 +216,7 @@ namespace Chaos.VRay4Revit.Addin
                         newTransform *= transforms[i];
                     }
 
-                    VRay.Transform t = newTransform.ToVRayTransform();
-                    instancer.Transform = t;
+                    instancer.Transform = newTransform.ToVRayTransform();
                 }
             }
         }

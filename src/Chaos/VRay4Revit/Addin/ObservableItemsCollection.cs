@@ -62,8 +62,7 @@ namespace Chaos.VRay4Revit.Addin
         /// </summary>
         void ItemPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            var args = new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset);
-            this.OnCollectionChanged(args);
+            this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
     }
 }

@@ -802,9 +802,7 @@ namespace Chaos.VRay4Revit.Addin
                 RightBackTop = new Vector(rightBackTopX, rightBackTopY, rightBackTopZ)
             };
 
-            BoundingBox boundingBox = new BoundingBox(boundingBoxInfo);
-
-            return boundingBox;
+            return new BoundingBox(boundingBoxInfo);
         }
 
         private static float[] GetMinAndMaxNodeMeshCoordinates(ScenePreview scenePreview)
