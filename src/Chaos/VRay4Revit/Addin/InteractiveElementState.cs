@@ -250,8 +250,8 @@ namespace Chaos.VRay4Revit.Addin
                     {
                         // Node names without this marker are element nodes that sit under a proxy;
                         // names with it are the proxy nodes themselves.
-                        bool modifyProxy = !nodeName.Contains("NonRPC_Proxy_");
-                        if (modifyProxy)
+                        bool isElementNode = !nodeName.Contains("NonRPC_Proxy_");
+                        if (isElementNode)
                         {
                             node.Transform = newVRayTransform;
                             var nonRPCNodeInfo = this.RPCObjectModel.NonRPCNodes.Single(
