@@ -394,7 +394,7 @@ namespace Chaos.VRay4Revit.Addin
                 }.Concatenate())
                 {
                     var pluginFile = plugin.GetFile();
-                    if (!string.IsNullOrEmpty(pluginFile))  // Drag and Drop: some files are provided as rfeferences to the plugins, therefore it is not always a good idea to stash all resources.
+                    if (!string.IsNullOrEmpty(pluginFile))  // Drag and Drop: some files are provided as references to the plugins, therefore it is not always a good idea to stash all resources.
                     {
                         var filePath = Path.Combine(tmpWorkDir, Path.GetFileName(pluginFile));
                         var newPath = Utilities.CopyFileSafe(pluginFile, filePath);  // Some files could have the same name, e.g. you could have ./textures/T_Tec_House.jpg and ./textures/a/T_Tec_House.jpg
