@@ -24,11 +24,10 @@ namespace Chaos.VRay4Revit.Addin.Utility {
 			var mainWindowHandle = Process.GetCurrentProcess().MainWindowHandle;
 			//you must get the DC
 			IntPtr hdc = GetDC(mainWindowHandle);
-			int LogicalScreenHeight = GetDeviceCaps(hdc, LogPixelsX);
+			int logicalDpiX = GetDeviceCaps(hdc, LogPixelsX);
 			ReleaseDC(mainWindowHandle, hdc);
 
-			double ScalingFactor = LogicalScreenHeight / 96.0; // 96 default
-			return ScalingFactor;
+			return logicalDpiX / 96.0; // 96 default
 		}
 
 	}
