@@ -146,7 +146,7 @@ namespace Chaos.VRay4Revit.Addin.DataContainers
 
                 batchTransaction.CommitAsync();
 
-                //If there's milkshape data we need to update options.
+                //If there's MProp data we need to update options.
                 if (importOptions.Any(o => o.PropertyFactoryType == PropertyFactoryType.MPropFactory))
                 {
                     //This is a big deal. Updating Options is intense.
@@ -752,11 +752,11 @@ namespace Chaos.VRay4Revit.Addin.DataContainers
                     foreach (var val in VRMatLoader.FromAssetEditorList(v))
                     {
                         //Set this to potentially changed value or original value if not present
-                        string cpn = val;
+                        string mappedName = val;
                         if (changedPluginNames.ContainsKey(val))
-                            cpn = changedPluginNames[val];
+                            mappedName = changedPluginNames[val];
 
-                        values.Add(cpn);
+                        values.Add(mappedName);
                     }
                     collection[k] = VRMatLoader.ToAssetEditorList(values);
                 }
@@ -822,7 +822,7 @@ namespace Chaos.VRay4Revit.Addin.DataContainers
                     string context;
                     string importValue = MaterialMapModelFactory.ConvertLegacyContextValue(legacyImportOption.ImportedValue, out mode, out context);
                     MaterialMapModel materialMapModel = null;
-                    bool foundTransfers = false;
+                    bool foundContextMatch = false;
                     foreach (var prop in props)
                     {
                         materialMapModel = prop as MaterialMapModel;
@@ -830,11 +830,11 @@ namespace Chaos.VRay4Revit.Addin.DataContainers
                         // preferred; otherwise the first match is used.
                         if (materialMapModel != null && materialMapModel.DocumentInfo.PathName.Equals(context))
                         {
-                            foundTransfers = true;
+                            foundContextMatch = true;
                             break;
                         }
                     }
-                    if (!foundTransfers)
+                    if (!foundContextMatch)
                         materialMapModel = props[0] as MaterialMapModel;
 
                     // Builds "value|?docinfo|?fur". For example, import "A", document info "D" and
@@ -845,30 +845,27 @@ namespace Chaos.VRay4Revit.Addin.DataContainers
 
                     if (!modelValue.Equals(materialMapModel.ToSerializableString()))
                     {
-                        var importOption = new PropertyImportOption(
-                            materialMapModel.UniqueName, materialMapModel.ReadableName, materialMapModel.Scope, modelValue, materialMapModel);
-                        parsedImportOptions.Add(importOption);
+                        parsedImportOptions.Add(new PropertyImportOption(
+                            materialMapModel.UniqueName, materialMapModel.ReadableName, materialMapModel.Scope, modelValue, materialMapModel));
                     }
                 }
             }
 
-            IMProp prop2;
+            IMProp overrideProp;
             // The override values are built from all legacy options, not only the Material-scope
             // ones. They are offered only when non-empty and different from the current value.
             var opaqueOptionValue = MaterialOverrideModelFactory.ConvertLegacyContextValuesByTransparencyType(TransparencyType.Opaque, legacyImportOptions);
-            if (!string.IsNullOrEmpty(opaqueOptionValue) && TryGetProperty("OpaqueOverride", out prop2) && !object.Equals(opaqueOptionValue, prop2.ToSerializableString()))
+            if (!string.IsNullOrEmpty(opaqueOptionValue) && TryGetProperty("OpaqueOverride", out overrideProp) && !object.Equals(opaqueOptionValue, overrideProp.ToSerializableString()))
             {
-                var importOption = new PropertyImportOption(
-                    prop2.UniqueName, prop2.ReadableName, prop2.Scope, opaqueOptionValue, prop2);
-                parsedImportOptions.Add(importOption);
+                parsedImportOptions.Add(new PropertyImportOption(
+                    overrideProp.UniqueName, overrideProp.ReadableName, overrideProp.Scope, opaqueOptionValue, overrideProp));
             }
 
             var transparentOptionValue = MaterialOverrideModelFactory.ConvertLegacyContextValuesByTransparencyType(TransparencyType.Transparent, legacyImportOptions);
-            if (!string.IsNullOrEmpty(transparentOptionValue) && TryGetProperty("TransparentOverride", out prop2) && !object.Equals(transparentOptionValue, prop2.ToSerializableString()))
+            if (!string.IsNullOrEmpty(transparentOptionValue) && TryGetProperty("TransparentOverride", out overrideProp) && !object.Equals(transparentOptionValue, overrideProp.ToSerializableString()))
             {
-                var import2Option = new PropertyImportOption(
-                    prop2.UniqueName, prop2.ReadableName, prop2.Scope, transparentOptionValue, prop2);
-                parsedImportOptions.Add(import2Option);
+                parsedImportOptions.Add(new PropertyImportOption(
+                    overrideProp.UniqueName, overrideProp.ReadableName, overrideProp.Scope, transparentOptionValue, overrideProp));
             }
 
             return parsedImportOptions;
