@@ -112,17 +112,17 @@ namespace Chaos.VRay4Revit.Addin.AssetEditor
             }
 
 
-            var topLevelParameters = new List<VRayPlugin>();
-            foreach (var topLevePluginName in topLevelPlugins)
+            var topLevelPluginList = new List<VRayPlugin>();
+            foreach (var topLevelPluginName in topLevelPlugins)
             {
                 // Matching is by exact name. A listed top-level name that produced no plugin is
                 // skipped rather than treated as an error.
-                var tlp = traverseResult.Plugins.FirstOrDefault(p => p.Name == topLevePluginName);
-                if (tlp == null)
+                var topLevelPlugin = traverseResult.Plugins.FirstOrDefault(p => p.Name == topLevelPluginName);
+                if (topLevelPlugin == null)
                     continue;
 
-                tlp.SetIsTopLevelPlugin();
-                topLevelParameters.Add(tlp);
+                topLevelPlugin.SetIsTopLevelPlugin();
+                topLevelPluginList.Add(topLevelPlugin);
             }
 
             // If we loaded a material with a BumpMap, set bump_units to ensure correct scale
@@ -133,10 +133,10 @@ namespace Chaos.VRay4Revit.Addin.AssetEditor
             }
 
             // If we loaded a BRDFBump, set units to ensure correct scale
-            foreach (var mtlASGVIS in traverseResult.Plugins.Where(plugin => plugin.Class == "BRDFBump"))
+            foreach (var brdfBump in traverseResult.Plugins.Where(plugin => plugin.Class == "BRDFBump"))
             {
                 // This always overwrites any units value stored in the file.
-                mtlASGVIS.Parameters["units"] = "1";
+                brdfBump.Parameters["units"] = "1";
             }
 
             // Update all UVWGenChannel plugins with the texture transform if passed
@@ -152,7 +152,7 @@ namespace Chaos.VRay4Revit.Addin.AssetEditor
 
             return new VRMatLoaderResult
             {
-                TopLevelPlugins = topLevelParameters,
+                TopLevelPlugins = topLevelPluginList,
                 AllPlugins = traverseResult.Plugins
             };
         }
