@@ -259,10 +259,10 @@ namespace Chaos.VRay4Revit.Addin.UI
 
                 // Convert.ToInt32 rounds to the nearest integer, ties to even. For example, 254 mm
                 // at 300 DPI gives 254 / 25.4 × 300 = 3000 px.
-                var widthInUnit = Convert.ToInt32((PrinterUnit == VRayResolutionPrinterUnit.Inches
+                var widthInPixels = Convert.ToInt32((PrinterUnit == VRayResolutionPrinterUnit.Inches
                     ? widthValueInUnit
                     : widthValueInUnit / 25.4f) * (int) DPIType);
-                Width = widthInUnit;
+                Width = widthInPixels;
             }
         }
 
@@ -281,10 +281,10 @@ namespace Chaos.VRay4Revit.Addin.UI
                     return;
                 }
 
-                var heightInUnit = Convert.ToInt32((PrinterUnit == VRayResolutionPrinterUnit.Inches
+                var heightInPixels = Convert.ToInt32((PrinterUnit == VRayResolutionPrinterUnit.Inches
                     ? heightValueInUnit
                     : heightValueInUnit / 25.4f) * (int) DPIType);
-                Height = heightInUnit;
+                Height = heightInPixels;
             }
         }
 
