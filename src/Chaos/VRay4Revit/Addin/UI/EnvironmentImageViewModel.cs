@@ -213,18 +213,17 @@ namespace Chaos.VRay4Revit.Addin.UI
 		/// </summary>
 		private void BrowseForFile(object parameter)
 		{
-			var currentFile = string.Empty;
+			var initialDirectory = string.Empty;
 			var currentPath = ImagePath;
 			if (!string.IsNullOrEmpty(currentPath) && 
 				Directory.Exists(currentPath))
 			{
-				var dirInfo = new DirectoryInfo(currentPath);
-				currentFile = dirInfo.FullName;
+				initialDirectory = new DirectoryInfo(currentPath).FullName;
 			}
 
 			using (var dialog = new OpenFileDialog())
 			{
-				dialog.InitialDirectory = currentFile;
+				dialog.InitialDirectory = initialDirectory;
 				dialog.Title = "Select Image";
 				dialog.Filter = $"Image Files|{string.Join(";", validImageExtensions.Select(e => $"*{e}"))}";
 				dialog.CheckFileExists = true;
