@@ -34,7 +34,7 @@ namespace Chaos.VRay4Revit.Addin.UI.Materials
 
             // Builds the entries into a plain list first so the observable collection starts out
             // filled instead of raising one Add per material.
-            var materialEntries0 = new List<MaterialSelectorViewModel>(model.Materials.Count);
+            var initialEntries = new List<MaterialSelectorViewModel>(model.Materials.Count);
 
             foreach (var rpcMaterialModel in model.Materials)
             {
@@ -45,10 +45,10 @@ namespace Chaos.VRay4Revit.Addin.UI.Materials
                     Model = rpcMaterialModel,
                     Project = project
                 });
-                materialEntries0.Add(entry);
+                initialEntries.Add(entry);
             }
 
-            materialEntries = new ObservableDisposableCollection<MaterialSelectorViewModel>(materialEntries0);
+            materialEntries = new ObservableDisposableCollection<MaterialSelectorViewModel>(initialEntries);
 
             // This subscription keeps the view model reachable from the model, so Dispose must
             // detach it.
@@ -74,8 +74,7 @@ namespace Chaos.VRay4Revit.Addin.UI.Materials
         {
             get
             {
-                var header = Model.ReadableName;
-                return header;
+                return Model.ReadableName;
             }
         }
 
