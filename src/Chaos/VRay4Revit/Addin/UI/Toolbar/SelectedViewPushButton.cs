@@ -56,11 +56,11 @@ namespace Chaos.VRay4Revit.Addin.UI.Toolbar
 			// 300.
 			popup.Height = Math.Min(300, 180 + 24 * viewCount);   // 24 - assumed average entry height (in pixels)
 
-			Autodesk.Revit.UI.Rectangle windowSize = commandData.Application.MainWindowExtents;
+			Autodesk.Revit.UI.Rectangle mainWindowExtents = commandData.Application.MainWindowExtents;
 			DpiScale dpiInfo = VisualTreeHelper.GetDpi(popup);
 			// The cursor position is in device pixels, so it is divided by the DPI scale to get
 			// WPF units; the left edge is kept at least 8 units inside the main window.
-			popup.Left = Math.Max(windowSize.Left + 8, mousePosition.X / dpiInfo.DpiScaleX - popup.Width / 2);// unit is centered
+			popup.Left = Math.Max(mainWindowExtents.Left + 8, mousePosition.X / dpiInfo.DpiScaleX - popup.Width / 2);// unit is centered
 			popup.Top  = mousePosition.Y / dpiInfo.DpiScaleY - 10;// slightly offset upwards
 
 			popup.Show();
