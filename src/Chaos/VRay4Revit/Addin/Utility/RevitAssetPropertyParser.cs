@@ -163,8 +163,8 @@ namespace Chaos.VRay4Revit.Addin.Utility
 		/// </summary>
 		public static VRay.AColor ToAColor(this RevitAssetPropDoubleArray4d assetProperty)
 		{
-			DoubleArray argb = assetProperty.Value;
-			return new VRay.AColor((float)argb[0], (float)argb[1], (float)argb[2], (float)argb[3]);
+			DoubleArray rgba = assetProperty.Value;
+			return new VRay.AColor((float)rgba[0], (float)rgba[1], (float)rgba[2], (float)rgba[3]);
 		}
 
 		/// <summary>
