@@ -339,8 +339,7 @@ namespace Chaos.VRay4Revit.Addin.DataContainers {
 		public static string RevitDataDir {
 			get {
 				if (revitDataDir == null) {
-					string path = Invariant($@"{Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)}\Autodesk\Revit\{VersionName}");
-					revitDataDir = path;
+					revitDataDir = Invariant($@"{Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)}\Autodesk\Revit\{VersionName}");
 				}
 				return revitDataDir;
 			}
@@ -361,8 +360,8 @@ namespace Chaos.VRay4Revit.Addin.DataContainers {
 						VRayForRevitLog.Error("Could not find the IESFileLocation setting in file  " + pathToRevitIni);
 						return null;
 					}
-					int endIndex = iesDefaultDirLine.IndexOf(@"IESFileLocation=");
-					string defaultDir = iesDefaultDirLine.Substring(endIndex + @"IESFileLocation=".Length);
+					int markerIndex = iesDefaultDirLine.IndexOf(@"IESFileLocation=");
+					string defaultDir = iesDefaultDirLine.Substring(markerIndex + @"IESFileLocation=".Length);
 					if (!Directory.Exists(defaultDir)) {
 						VRayForRevitLog.Error("The IESFileLocation setting does not correspond to a valid path " + pathToRevitIni);
 						return null;
