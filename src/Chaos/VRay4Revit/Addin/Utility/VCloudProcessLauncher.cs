@@ -90,9 +90,9 @@ namespace Chaos.VRay4Revit.Addin.Utility
 				using (StreamReader r = new StreamReader(vcloudJSONLocation))
 				{
 					string json = r.ReadToEnd();
-					JObject myJObject = JObject.Parse(json);
+					JObject vcloudConfig = JObject.Parse(json);
 
-					return ((JToken)myJObject).Value<string>("executable");
+					return vcloudConfig.Value<string>("executable");
 				}
 			}
 			catch
