@@ -40,8 +40,7 @@ namespace Chaos.VRay4Revit.Addin.Extensions
 			// Element ids are only unique within one document. Symbols from the host and from
 			// links that share an id value collapse to the first one seen, and the host is
 			// enumerated first.
-			var ret = revitElements.GroupBy(familySymbol => familySymbol.Id).Select(group => group.First());
-			return ret;
+			return revitElements.GroupBy(familySymbol => familySymbol.Id).Select(group => group.First());
 		}
 
 		public static IEnumerable<ElementId> GetProjectRPCFamilySymbolIds(this Document document)
