@@ -32,13 +32,12 @@ namespace Chaos.VRay4Revit.Addin.Converters
             System.Windows.Media.Color windowsColor = in_value is System.Windows.Media.Color ? (System.Windows.Media.Color)in_value : new System.Windows.Media.Color();
 
             // The round trip is lossy: 0.3 becomes byte 77 and comes back as about 0.302.
-            var value = new VRay.AColor(
+            return new VRay.AColor(
                 System.Convert.ToSingle(windowsColor.R / 255.0f, CultureInfo.InvariantCulture),
                 System.Convert.ToSingle(windowsColor.G / 255.0f, CultureInfo.InvariantCulture),
                 System.Convert.ToSingle(windowsColor.B / 255.0f, CultureInfo.InvariantCulture),
                 System.Convert.ToSingle(windowsColor.A / 255.0f, CultureInfo.InvariantCulture)
                 );
-            return value;
         }
     }
 }

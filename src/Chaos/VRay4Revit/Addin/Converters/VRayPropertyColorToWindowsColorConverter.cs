@@ -33,12 +33,11 @@ namespace Chaos.VRay4Revit.Addin.Converters
             System.Windows.Media.Color color = in_value is System.Windows.Media.Color ? (System.Windows.Media.Color)in_value : new System.Windows.Media.Color();
             // Each byte is divided by 255, so 128 becomes about 0.502; the alpha byte is dropped
             // because the colour has no alpha.
-            var value = new VRay.Color(
+            return new VRay.Color(
                 System.Convert.ToSingle(color.R / 255.0f, CultureInfo.InvariantCulture),
                 System.Convert.ToSingle(color.G / 255.0f, CultureInfo.InvariantCulture),
                 System.Convert.ToSingle(color.B / 255.0f, CultureInfo.InvariantCulture)
             );
-            return value;
         }
     }
 }
