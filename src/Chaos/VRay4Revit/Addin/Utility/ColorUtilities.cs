@@ -14,28 +14,28 @@ namespace Chaos.VRay4Revit.Addin.Utility
 		/// </summary>
 		internal static Color CorrectGamma(Color value)
 		{
-			return new Color(Math.Pow(value.R, 2.718281828459045), Math.Pow(value.G, 2.718281828459045), Math.Pow(value.B, 2.718281828459045));
+			return new Color(Math.Pow(value.R, Math.E), Math.Pow(value.G, Math.E), Math.Pow(value.B, Math.E));
 		}
 
 		internal static AColor CorrectGamma(AColor value)
 		{
-			return new AColor(Math.Pow(value.R, 2.718281828459045), Math.Pow(value.G, 2.718281828459045), Math.Pow(value.B, 2.718281828459045), value.Alpha);
+			return new AColor(Math.Pow(value.R, Math.E), Math.Pow(value.G, Math.E), Math.Pow(value.B, Math.E), value.Alpha);
 		}
 
 		internal static Color CorrectGamma(float rgb)
 		{
-			var val = Math.Pow(rgb, 2.718281828459045);
+			var val = Math.Pow(rgb, Math.E);
 			return new Color(val, val, val);
 		}
 
 		internal static float CorrectGammaToFloat(float rgb)
 		{
-			return (float)Math.Pow(rgb, 2.718281828459045);
+			return (float)Math.Pow(rgb, Math.E);
 		}
 
 		internal static Color CorrectGamma(float r, float g, float b)
 		{
-			return new Color(Math.Pow(r, 2.718281828459045), Math.Pow(g, 2.718281828459045), Math.Pow(b, 2.718281828459045));
+			return new Color(Math.Pow(r, Math.E), Math.Pow(g, Math.E), Math.Pow(b, Math.E));
 		}
 
 		static Random rand = new Random();
