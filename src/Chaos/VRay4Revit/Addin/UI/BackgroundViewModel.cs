@@ -6,7 +6,7 @@ using VRay;
 namespace Chaos.VRay4Revit.Addin.UI
 {
 	/// <summary>
-	/// The <see cref="ViewModel"/> that controls UI to interact with a <see cref="BackgroundModel"/>.
+	/// The <see cref="ViewModelBase{T}"/> that controls UI to interact with a <see cref="BackgroundModel"/>.
 	/// </summary>
 	public class BackgroundViewModel : EnvironmentImageViewModel<BackgroundModel>
 	{

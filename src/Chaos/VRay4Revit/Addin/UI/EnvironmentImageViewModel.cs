@@ -17,7 +17,7 @@ using System.Drawing;
 namespace Chaos.VRay4Revit.Addin.UI
 {
 	/// <summary>
-	/// Abstract <see cref="ViewModel{T}"/> that can be used to share the same UI across multiple 
+	/// Abstract <see cref="ViewModelBase{T}"/> that can be used to share the same UI across multiple 
 	/// types of Image and Color <see cref="ModelBase"/> types.
 	/// </summary>
 	public abstract class EnvironmentImageViewModel<T> : ViewModelBase<T> where T : ModelBase

@@ -3,7 +3,7 @@ using System.Windows;
 namespace Chaos.VRay4Revit.Addin.UI
 {
     /// <summary>
-    /// Interface defining the common behavior for <see cref="ContentWindow"/> content.
+    /// Interface defining the common behavior for <see cref="BaseWindow"/> content.
     /// </summary>
     public interface IWindowContent
     {
