@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the add-in's journal of a host session.
+// The add-in's journal of a host session.
 using System;
 using System.Diagnostics;
 using System.Globalization;

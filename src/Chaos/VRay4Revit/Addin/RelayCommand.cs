@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): a command that runs a delegate.
+// A command that runs a delegate.
 using System;
 using System.Windows.Input;
 

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the add-in's version numbers.
+// The add-in's version numbers.
 namespace Chaos.VRay4Revit.Addin
 {
 	/// <summary>

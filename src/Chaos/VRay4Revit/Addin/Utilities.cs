@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): file, path, resource and screen helpers.
+// File, path, resource and screen helpers.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): extension methods used across the add-in.
+// Extension methods used across the add-in.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

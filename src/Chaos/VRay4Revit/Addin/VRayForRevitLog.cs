@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the add-in's own log file.
+// The add-in's own log file.
 using System;
 using System.Diagnostics;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): event data of a changed value.
+// Event data of a changed value.
 using System;
 
 namespace Chaos.VRay4Revit.Addin

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): names of stored project properties.
+// Names of stored project properties.
 namespace Chaos.VRay4Revit.Addin.BatchRender
 {
 	/// <summary>

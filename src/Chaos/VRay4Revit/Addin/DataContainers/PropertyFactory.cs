@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): builds a project's properties and registers them.
+// Builds a project's properties and registers them.
 using Chaos.VRay4Revit.Addin.ExtensibleStorage;
 using Chaos.VRay4Revit.Addin.Models;
 using Chaos.VRay4Revit.Addin.Utility.Logging;

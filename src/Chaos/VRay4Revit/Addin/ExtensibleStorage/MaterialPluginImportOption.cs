@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): a material from a settings file offered for import.
+// A material from a settings file offered for import.
 using System.Linq;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Models.Sharing;

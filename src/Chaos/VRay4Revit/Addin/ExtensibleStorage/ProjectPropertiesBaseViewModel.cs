@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the base of the view model of shared settings.
+// The base of the view model of shared settings.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;

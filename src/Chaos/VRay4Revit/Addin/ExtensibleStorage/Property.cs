@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): a project property kept in step with the document.
+// A project property kept in step with the document.
 using System;
 using System.ComponentModel;
 using Chaos.VRay4Revit.Addin.DataContainers;

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): a named set of shared settings kept in the document.
+// A named set of shared settings kept in the document.
 namespace Chaos.VRay4Revit.Addin.ExtensibleStorage
 {
     /// <summary>

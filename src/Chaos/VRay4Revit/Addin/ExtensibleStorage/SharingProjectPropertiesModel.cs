@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): saving, loading and importing shared settings.
+// Saving, loading and importing shared settings.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

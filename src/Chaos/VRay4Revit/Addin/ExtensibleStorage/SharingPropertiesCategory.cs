@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): a settings scope chosen for sharing.
+// A settings scope chosen for sharing.
 using System.ComponentModel;
 using System.Reflection;
 using Chaos.VRay4Revit.Addin.DataContainers;

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): settings and material plugins kept in the host document.
+// Settings and material plugins kept in the host document.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

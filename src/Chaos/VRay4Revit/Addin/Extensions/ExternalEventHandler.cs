@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): an external event that carries an argument.
+// An external event that carries an argument.
 using Autodesk.Revit.UI;
 
 namespace Chaos.VRay4Revit.Addin.Extensions

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the fur settings of one material map.
+// The fur settings of one material map.
 using System.Collections.Generic;
 using System.Globalization;
 using Chaos.VRay4Revit.Addin.Models;

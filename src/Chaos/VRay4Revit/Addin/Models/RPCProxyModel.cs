@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the proxy settings of one RPC or content family.
+// The proxy settings of one RPC or content family.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): a description read from a resource class.
+// A description read from a resource class.
 using System;
 using System.ComponentModel;
 using System.Reflection;

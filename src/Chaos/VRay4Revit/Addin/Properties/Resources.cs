@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the add-in's display strings.
+// The add-in's display strings.
 namespace Chaos.VRay4Revit.Addin.Properties
 {
 	/// <summary>

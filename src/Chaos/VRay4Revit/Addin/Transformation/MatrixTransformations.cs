@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): texture transform matrices.
+// Texture transform matrices.
 using System;
 using VRay;
 

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the window the add-in's popups open in.
+// The window the add-in's popups open in.
 using System;
 using System.Windows;
 using System.Windows.Interop;

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the view model of the default settings tab.
+// The view model of the default settings tab.
 using System.Linq;
 using Chaos.VRay4Revit.Addin.ExtensibleStorage;
 

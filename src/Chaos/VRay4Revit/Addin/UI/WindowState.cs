@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the remembered bounds of a window.
+// The remembered bounds of a window.
 namespace Chaos.VRay4Revit.Addin.UI
 {
     public class WindowState

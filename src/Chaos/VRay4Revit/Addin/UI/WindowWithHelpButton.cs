@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): a popup window that can ask for help.
+// A popup window that can ask for help.
 using System;
 using System.Windows.Input;
 

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the cached nodes of one instance.
+// The cached nodes of one instance.
 using System.Collections.Generic;
 
 namespace Chaos.VRay4Revit.Addin.Export.Instances

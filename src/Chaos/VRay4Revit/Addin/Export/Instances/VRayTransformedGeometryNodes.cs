@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the cached nodes of one linked document.
+// The cached nodes of one linked document.
 using System.Collections.Generic;
 
 namespace Chaos.VRay4Revit.Addin.Export.Instances

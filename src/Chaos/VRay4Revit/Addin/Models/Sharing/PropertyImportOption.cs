@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): one setting offered for import.
+// One setting offered for import.
 using Chaos.VRay4Revit.Addin.DataContainers;
 
 namespace Chaos.VRay4Revit.Addin.Models.Sharing

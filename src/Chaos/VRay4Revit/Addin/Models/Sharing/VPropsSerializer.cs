@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the XML form of settings and material plugins.
+// The XML form of settings and material plugins.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the asset browser's fur tab.
+// The asset browser's fur tab.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;

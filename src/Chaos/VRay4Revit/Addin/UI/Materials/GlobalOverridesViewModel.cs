@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the asset browser's global override tab.
+// The asset browser's global override tab.
 using System.ComponentModel;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Models;

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): the asset browser's material map tab.
+// The asset browser's material map tab.
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): one material slot of the asset browser.
+// One material slot of the asset browser.
 using System;
 using System.ComponentModel;
 using System.IO;

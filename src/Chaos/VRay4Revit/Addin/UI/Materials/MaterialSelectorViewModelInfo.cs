@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): what a material selector entry is made from.
+// What a material selector entry is made from.
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Models;
 

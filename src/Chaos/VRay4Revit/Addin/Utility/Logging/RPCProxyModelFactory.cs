@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): finds or makes the proxy settings of a family symbol.
+// Finds or makes the proxy settings of a family symbol.
 using Autodesk.Revit.DB;
 using Chaos.VRay4Revit.Addin.DataContainers;
 using Chaos.VRay4Revit.Addin.Models;

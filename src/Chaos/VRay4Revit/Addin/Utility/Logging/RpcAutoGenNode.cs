@@ -1,4 +1,4 @@
-// Written for the add-in (missing from the first commit): one exported RPC instance and the plugins made for it.
+// One exported RPC instance and the plugins made for it.
 using System.Collections.Generic;
 using System.Linq;
 using Chaos.VRay4Revit.Addin.Export.Polymesh;
