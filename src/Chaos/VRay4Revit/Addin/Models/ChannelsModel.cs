@@ -48,10 +48,10 @@ namespace Chaos.VRay4Revit.Addin.Models
 
             // Uses the material ID alias; IsMaterialIDChannelEnabled finds this channel by that
             // alias.
-            VRayChannelColor maskingMatteShadow = new VRayChannelColor(project, RegionChannelAlias.RegChanVfbMtlid, Channels.VRayChannelCategory.Masking);
+            VRayChannelColor maskingMaterialIdColor = new VRayChannelColor(project, RegionChannelAlias.RegChanVfbMtlid, Channels.VRayChannelCategory.Masking);
             VRayChannelMaterialIDNumber maskingMatIDNum = new VRayChannelMaterialIDNumber(project);
             VRayChannelRenderID maskingRenderID = new VRayChannelRenderID(project);
-            MaskingChannels = new ObservableItemsCollection<VRayChannel>() { maskingMatteShadow, maskingMatIDNum, maskingRenderID };
+            MaskingChannels = new ObservableItemsCollection<VRayChannel>() { maskingMaterialIdColor, maskingMatIDNum, maskingRenderID };
 
             // AllChannels holds the same instances as the category collections, so Enabled or
             // Denoise set through either one is seen by both.
