@@ -60,8 +60,8 @@ namespace Chaos.VRay4Revit.Addin.Models
                     if (BackgroundModel.BackgroundType == BackgroundType.Revit)
                         PushUpdate("EnvironmentOptions: BackgroundModel", (r, o) =>
                         {
-                            var backgroundType = o.SelectedView.RevitObject.GetRenderingSettings().BackgroundStyle;
-                            if (backgroundType == BackgroundStyle.Color || backgroundType == BackgroundStyle.Sky)
+                            var backgroundStyle = o.SelectedView.RevitObject.GetRenderingSettings().BackgroundStyle;
+                            if (backgroundStyle == BackgroundStyle.Color || backgroundStyle == BackgroundStyle.Sky)
                                 UpdateEnvironmentBackgroundAndLighting(r, o);
                         });
                     break;
@@ -189,32 +189,32 @@ namespace Chaos.VRay4Revit.Addin.Models
             if (settingsEnvironment == null)
                 return;
 
-            object backgroundColor = null;
+            object backgroundTex = null;
             if (BackgroundModel.BackgroundType != BackgroundType.None)
             {
                 // An existing background bitmap plugin comes before any plain color. A color is
                 // built only when no plugin with that name is found.
-                backgroundColor = renderer.GetPlugin<TexBitmap>(BackgroundModel.BackgroundTexPluginName);
+                backgroundTex = renderer.GetPlugin<TexBitmap>(BackgroundModel.BackgroundTexPluginName);
 
-                if (backgroundColor == null)
+                if (backgroundTex == null)
                 {
                     var renderSettings = options.SelectedView.RevitObject.GetRenderingSettings();
                     if (BackgroundModel.BackgroundType == BackgroundType.Custom && !BackgroundModel.UseBackgroundImage)
-                        backgroundColor = BackgroundModel.BackgroundColor * BackgroundModel.BackgroundIntensity;
+                        backgroundTex = BackgroundModel.BackgroundColor * BackgroundModel.BackgroundIntensity;
                     else if (BackgroundModel.BackgroundType == BackgroundType.Revit && renderSettings.BackgroundStyle == BackgroundStyle.Color)
                     {
                         // The as-cast gives null for non-color settings, but the
                         // BackgroundStyle.Color check just above comes first.
                         var colorSettings = renderSettings.GetBackgroundSettings() as ColorBackgroundSettings;
-                        backgroundColor = colorSettings.Color.ToVRayColor() * BackgroundModel.RevitBackgroundBrightness;
+                        backgroundTex = colorSettings.Color.ToVRayColor() * BackgroundModel.RevitBackgroundBrightness;
                     }
                 }
 
-                if (backgroundColor != null)
+                if (backgroundTex != null)
                 {
-                    settingsEnvironment.BgTex     = backgroundColor;
-                    settingsEnvironment.ReflectTex  = backgroundColor;
-                    settingsEnvironment.RefractTex  = backgroundColor;
+                    settingsEnvironment.BgTex     = backgroundTex;
+                    settingsEnvironment.ReflectTex  = backgroundTex;
+                    settingsEnvironment.RefractTex  = backgroundTex;
                     settingsEnvironment.UseBg      = true;
                     settingsEnvironment.UseReflect   = true;
                     settingsEnvironment.UseRefract   = true;
@@ -225,8 +225,8 @@ namespace Chaos.VRay4Revit.Addin.Models
             {
                 var sunLight = SunLightModel.GetPlugin(renderer);
                 // A Revit background whose style is neither Color nor a bitmap leaves
-                // backgroundColor null, so the sun also fills the background here.
-                if (BackgroundModel.BackgroundType == BackgroundType.None || backgroundColor == null)
+                // backgroundTex null, so the sun also fills the background here.
+                if (BackgroundModel.BackgroundType == BackgroundType.None || backgroundTex == null)
                 {
                     settingsEnvironment.BgTex     = sunLight;
                     settingsEnvironment.ReflectTex  = sunLight;
@@ -238,7 +238,7 @@ namespace Chaos.VRay4Revit.Addin.Models
             if (environmentType == EnvironmentType.Dome && DomeLightModel.UseDomeLightImage)
             {
                 var domeLightTex = DomeLightModel.GetPlugin(renderer);
-                if (BackgroundModel.BackgroundType == BackgroundType.None || backgroundColor == null)
+                if (BackgroundModel.BackgroundType == BackgroundType.None || backgroundTex == null)
                 {
                     settingsEnvironment.BgTex = domeLightTex;
                     // Flags are only switched off here and never back on, so with a background set
