@@ -420,18 +420,18 @@ namespace Chaos.VRay4Revit.Addin.Models
 
                     break;
                 case EnvironmentType.Sun:
-                    SunLight light1 = renderer.GetPlugin<SunLight>("SunLight");
-                    if (light1 != null)
+                    SunLight sunLight = renderer.GetPlugin<SunLight>("SunLight");
+                    if (sunLight != null)
                     {
-                        lights.Add(light1);
+                        lights.Add(sunLight);
                     }
 
                     break;
                 case EnvironmentType.Dome:
-                    LightDome light2 = renderer.GetPlugin<LightDome>("LightDome");
-                    if (light2 != null)
+                    LightDome domeLight = renderer.GetPlugin<LightDome>("LightDome");
+                    if (domeLight != null)
                     {
-                        lights.Add(light2);
+                        lights.Add(domeLight);
                     }
 
                     break;
