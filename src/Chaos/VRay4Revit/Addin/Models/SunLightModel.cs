@@ -98,8 +98,8 @@ namespace Chaos.VRay4Revit.Addin.Models
         /// </summary>
         public Transform GetSunDirection(View3D currentView)
         {
-            SunAndShadowSettings sunAndShadowSec = currentView.SunAndShadowSettings;
-            if (sunAndShadowSec == null)
+            SunAndShadowSettings sunAndShadowSettings = currentView.SunAndShadowSettings;
+            if (sunAndShadowSettings == null)
             {
                 // With no sun settings the identity transform is returned. Callers in this class
                 // only call this when the settings exist.
@@ -109,7 +109,7 @@ namespace Chaos.VRay4Revit.Addin.Models
             double frameAltitude;
             double frameAzimuth;
             var frameUpVector = XYZ.BasisZ;
-            var frameForwardDiretcion = XYZ.BasisY;
+            var frameForwardDirection = XYZ.BasisY;
             var frameRightVector = XYZ.BasisX;
             
             double viewNorthToRevitNorthCorrectionAngle = 0.0;
@@ -119,13 +119,13 @@ namespace Chaos.VRay4Revit.Addin.Models
                 viewNorthToRevitNorthCorrectionAngle = projLoc.GetProjectPosition(XYZ.Zero).Angle;
             }
 
-            if (sunAndShadowSec.SunAndShadowType != SunAndShadowType.Lighting)
+            if (sunAndShadowSettings.SunAndShadowType != SunAndShadowType.Lighting)
             {
-                frameAltitude = sunAndShadowSec.GetFrameAltitude(sunAndShadowSec.ActiveFrame);
-                frameAzimuth = sunAndShadowSec.GetFrameAzimuth(sunAndShadowSec.ActiveFrame);
+                frameAltitude = sunAndShadowSettings.GetFrameAltitude(sunAndShadowSettings.ActiveFrame);
+                frameAzimuth = sunAndShadowSettings.GetFrameAzimuth(sunAndShadowSettings.ActiveFrame);
                 
-                var activeFrameDate = sunAndShadowSec.GetFrameTime(sunAndShadowSec.ActiveFrame);
-                if (activeFrameDate < sunAndShadowSec.GetSunrise(activeFrameDate) || activeFrameDate > sunAndShadowSec.GetSunset(activeFrameDate))
+                var activeFrameDate = sunAndShadowSettings.GetFrameTime(sunAndShadowSettings.ActiveFrame);
+                if (activeFrameDate < sunAndShadowSettings.GetSunrise(activeFrameDate) || activeFrameDate > sunAndShadowSettings.GetSunset(activeFrameDate))
                 {
                     // Outside sunrise to sunset the altitude is forced to -1 radian, about 57
                     // degrees below the horizon, so the renderer places the sun under the ground
@@ -140,23 +140,23 @@ namespace Chaos.VRay4Revit.Addin.Models
             }
             else // frame altitude and azimuth are not available 
             {
-                frameAltitude = sunAndShadowSec.Altitude;
-                frameAzimuth = sunAndShadowSec.Azimuth;
+                frameAltitude = sunAndShadowSettings.Altitude;
+                frameAzimuth = sunAndShadowSettings.Azimuth;
                 // With RelativeToView the azimuth is measured in the view's own frame, so the
                 // frame vectors are swapped for the view orientation and no north correction is
                 // added.
-                if (!sunAndShadowSec.RelativeToView)
+                if (!sunAndShadowSettings.RelativeToView)
                 {
                     frameAzimuth += viewNorthToRevitNorthCorrectionAngle;
                 }
                 else // Azimuth is relative to the view
                 {
                     var ort = currentView.GetOrientation();
-                    frameForwardDiretcion = ort.ForwardDirection;
+                    frameForwardDirection = ort.ForwardDirection;
                     frameUpVector = ort.UpDirection;
                     // Forward × Up gives the right axis of the view. It is normalized so that the
                     // altitude rotation axis has unit length.
-                    frameRightVector = frameForwardDiretcion.CrossProduct(frameUpVector).Normalize();
+                    frameRightVector = frameForwardDirection.CrossProduct(frameUpVector).Normalize();
                 }
             }
             
@@ -165,7 +165,7 @@ namespace Chaos.VRay4Revit.Addin.Models
             // tilt would be about the unturned right axis and the sun would end up off its
             // azimuth.
             var altTransform = Autodesk.Revit.DB.Transform.CreateRotation(frameRightVector, frameAltitude);
-            var altRotatedVector = altTransform.OfVector(frameForwardDiretcion);
+            var altRotatedVector = altTransform.OfVector(frameForwardDirection);
             
             // Revit measures azimuth clockwise from north, but a rotation about the up vector
             // turns counterclockwise, so the angle is mirrored as 2π minus azimuth. An azimuth of
@@ -174,7 +174,7 @@ namespace Chaos.VRay4Revit.Addin.Models
             var rotation = Autodesk.Revit.DB.Transform.CreateRotation(frameUpVector, azimuth);
             var vn = rotation.OfVector(altRotatedVector);
 
-            return LookAtTransform(vn, new XYZ(0.0, 0.0, 1.0));
+            return LookAtTransform(vn, XYZ.BasisZ);
         }
 
         #endregion
