@@ -50,8 +50,8 @@ namespace Chaos.VRay4Revit.Addin.Models
             this.height = Convert.ToInt32(heightMProp.Value, CultureInfo.InvariantCulture);
 
             var isARCustomLockedMProp = this.project.GetDocProperty("customResolutionIsAspectRatioLocked", "Custom Resolution Is Aspect Ratio Locked", bool.FalseString, PropertyScope.Local);
-            if (bool.TryParse(isARCustomLockedMProp.Value, out var isUnlocked))
-                this.isCustomRatioLocked = isUnlocked;
+            if (bool.TryParse(isARCustomLockedMProp.Value, out var isLocked))
+                this.isCustomRatioLocked = isLocked;
 
             var dpiTypeMProp = this.project.GetDocProperty("_VRayResolutionDPI", "Resolution Printer DPI", VRayResolutionDPIType.DPI150.ToString(), PropertyScope.Local);
             this.dpiType = EnumUtilities.ParseEnum<VRayResolutionDPIType>(dpiTypeMProp.Value, false, VRayResolutionDPIType.DPI150);
@@ -76,20 +76,20 @@ namespace Chaos.VRay4Revit.Addin.Models
                 switch (resMethodVal.Value)
                 {
                     case "Preset":
-                        if (this.project.TryGetProperty("_VRayResolutionPreset", out var widthProp) && widthProp is MProp widthMProp)
+                        if (this.project.TryGetProperty("_VRayResolutionPreset", out var presetProp) && presetProp is MProp presetMProp)
                         {
                             // The first 6 characters of the stored preset are skipped, and the
                             // rest is split on 'X' into width and height. A value shorter than 6
                             // characters, or one without an 'X', makes Substring or the index
                             // access throw.
-                            string[] sizeParts = widthMProp.Value.Substring(6).Split('X');
-                            if (int.TryParse(sizeParts[0], out int tmpWidth) && int.TryParse(sizeParts[1], out int tmpHeigth))
+                            string[] sizeParts = presetMProp.Value.Substring(6).Split('X');
+                            if (int.TryParse(sizeParts[0], out int presetWidth) && int.TryParse(sizeParts[1], out int presetHeight))
                             {
                                 // The ratio is height over width, matching the presets used in the
                                 // Width setter. Example: 1920X1080 gives 0.5625, which is
                                 // Widescreen. A ratio that matches no preset leaves the mode
                                 // unchanged.
-                                var ratioVal = ((double)tmpHeigth) / ((double)tmpWidth);
+                                var ratioVal = ((double)presetHeight) / ((double)presetWidth);
                                 if (ratioVal.NearEqual(0.5625))
                                     this.RatioMode = VRayResolutionRatio.Widescreen;
                                 else if (ratioVal.NearEqual(0.625))
@@ -102,10 +102,10 @@ namespace Chaos.VRay4Revit.Addin.Models
                                 // Setting Height goes through the setter, so the height is written
                                 // to the document and the width is re-derived from the mode chosen
                                 // above.
-                                this.Height = tmpHeigth;
+                                this.Height = presetHeight;
                             }
 
-                            this.project.RemoveProperty(widthMProp);
+                            this.project.RemoveProperty(presetMProp);
                         }
 
                         break;
