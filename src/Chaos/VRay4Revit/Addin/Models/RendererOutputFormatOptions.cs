@@ -403,9 +403,9 @@ namespace Chaos.VRay4Revit.Addin.Models
 					}
 
 					if (stringPieces.Length >= 4 &&
-						Enum.TryParse(stringPieces[3], out VRayOutputEXRCompression compressionExtension))
+						Enum.TryParse(stringPieces[3], out VRayOutputEXRCompression exrCompressionType))
 					{
-						ExrCompression = compressionExtension;
+						ExrCompression = exrCompressionType;
 					}
 
 					if (stringPieces.Length == 5 && short.TryParse(stringPieces[4], out bitsPerChan))
