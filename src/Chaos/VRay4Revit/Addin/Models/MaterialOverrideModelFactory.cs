@@ -163,10 +163,10 @@ namespace Chaos.VRay4Revit.Addin.Models
 				project.RemoveProperty(property);
 			}
 
-			var useHGlow = 1.0f;
+			var glossiness = 1.0f;
 			if (project.TryGetProperty(keys[9], out property))
 			{
-				useHGlow = Convert.ToSingle((property as MProp).Value, CultureInfo.InvariantCulture);
+				glossiness = Convert.ToSingle((property as MProp).Value, CultureInfo.InvariantCulture);
 				project.RemoveProperty(property);
 			}
 
@@ -193,7 +193,7 @@ namespace Chaos.VRay4Revit.Addin.Models
 			else
 			{
 				value = string.Format("{1}{0}{2}{0}{3}{0}{4}{0}{5}",
-					'|', MappingMode.Color, colorDiffuse, Convert.ToString(transparency, CultureInfo.InvariantCulture), Convert.ToString(useHGlow, CultureInfo.InvariantCulture), Convert.ToString(reflection, CultureInfo.InvariantCulture));
+					'|', MappingMode.Color, colorDiffuse, Convert.ToString(transparency, CultureInfo.InvariantCulture), Convert.ToString(glossiness, CultureInfo.InvariantCulture), Convert.ToString(reflection, CultureInfo.InvariantCulture));
 			}
 
 			return value;
@@ -286,11 +286,11 @@ namespace Chaos.VRay4Revit.Addin.Models
 					transparency = transparencyType == TransparencyType.Opaque ? 0 : 1;
 				}
 
-				var useHGlow = 1.0f;
+				var glossiness = 1.0f;
 				importOption = legacyImportOptions.FirstOrDefault(o => o.UniqueName == keys[9]);
-				if (importOption == null || !(float.TryParse(importOption.ImportedValue, NumberStyles.Number, CultureInfo.InvariantCulture, out useHGlow)))
+				if (importOption == null || !(float.TryParse(importOption.ImportedValue, NumberStyles.Number, CultureInfo.InvariantCulture, out glossiness)))
 				{
-					useHGlow = 1.0f;
+					glossiness = 1.0f;
 				}
 
 				var reflection = 0.0f;
@@ -300,7 +300,7 @@ namespace Chaos.VRay4Revit.Addin.Models
 					reflection = 0.0f;
 				}
 
-				return string.Format("{1}{0}{2}{0}{3}{0}{4}{0}{5}", '|', MappingMode.Color, clrDiffuse, Convert.ToString(transparency, CultureInfo.InvariantCulture), Convert.ToString(useHGlow, CultureInfo.InvariantCulture), Convert.ToString(reflection, CultureInfo.InvariantCulture));
+				return string.Format("{1}{0}{2}{0}{3}{0}{4}{0}{5}", '|', MappingMode.Color, clrDiffuse, Convert.ToString(transparency, CultureInfo.InvariantCulture), Convert.ToString(glossiness, CultureInfo.InvariantCulture), Convert.ToString(reflection, CultureInfo.InvariantCulture));
 			}
 		}
 	}
