@@ -503,8 +503,8 @@ namespace Chaos.VRay4Revit.Addin.Models
 
             // A snapshot is taken because RemoveMap changes MaterialMaps while the loop runs. Host
             // maps are never touched here.
-            List<MaterialMapModel> materialMaps = MaterialMaps.Where(m => m.DocumentInfo.IsLinked).ToList();
-            foreach (MaterialMapModel map in materialMaps.ToList())
+            List<MaterialMapModel> linkedMaps = MaterialMaps.Where(m => m.DocumentInfo.IsLinked).ToList();
+            foreach (MaterialMapModel map in linkedMaps.ToList())
             {
                 if (unloadedRevitLinkTypeDocumentUniqueIds != null && unloadedRevitLinkTypeDocumentUniqueIds.Contains(map.DocumentInfo.LinkTypeUniqueId))
                 {
@@ -631,8 +631,8 @@ namespace Chaos.VRay4Revit.Addin.Models
                 keepReliefPattern = value;
                 // The key equals the property name, so the KeepReliefPattern binding is notified.
                 OnPropertyChanged(keepReliefPatternPropName);
-                MProp hideDecalsMProp = project.GetDocProperty(keepReliefPatternPropName, keepReliefPatternPropReadableName, bool.FalseString, PropertyScope.Material);
-                hideDecalsMProp.Value = value.ToString(CultureInfo.InvariantCulture);
+                MProp keepReliefPatternMProp = project.GetDocProperty(keepReliefPatternPropName, keepReliefPatternPropReadableName, bool.FalseString, PropertyScope.Material);
+                keepReliefPatternMProp.Value = value.ToString(CultureInfo.InvariantCulture);
             }
         }
 
