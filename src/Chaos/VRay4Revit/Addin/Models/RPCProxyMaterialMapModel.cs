@@ -233,7 +233,7 @@ namespace Chaos.VRay4Revit.Addin.Models
             int vrayProxyMaterialId = -1;
             if (RPCProxyMaterialMapModel.TryParseUniqueName(uniqueName,out ownerUniqueName, out vrayProxyMaterialId))
             {
-                var ownerProxy = GetOwenrProxy(project, ownerUniqueName);
+                var ownerProxy = GetOwnerProxy(project, ownerUniqueName);
                 if(ownerProxy != null)
                 {
                     // The material starts empty under the slot's name and is filled from the
@@ -254,7 +254,7 @@ namespace Chaos.VRay4Revit.Addin.Models
             return model;
         }
 
-        private static RPCProxyModel GetOwenrProxy(RevitMProject project, string ownerUniqueName)
+        private static RPCProxyModel GetOwnerProxy(RevitMProject project, string ownerUniqueName)
         {
             RPCProxyModel ownerProxy = null;
             if(project.TryGetProperty(ownerUniqueName, out var iprop))
