@@ -289,30 +289,30 @@ namespace Chaos.VRay4Revit.Addin.Models
                 {
                     // Spherical placement wraps the image around the scene; other placements crop
                     // it to a single tile.
-                    var uwvGen = r.GetPlugin<UVWGenEnvironment>(BackgroundTexUVWGenPluginName);
-                    if (uwvGen != null)
+                    var uvwGen = r.GetPlugin<UVWGenEnvironment>(BackgroundTexUVWGenPluginName);
+                    if (uvwGen != null)
                     {
                         this.SetUVWTransform(r, o);
 
                         if (this.BackgroundPlacement == ScreenPlacementType.Spherical)
                         {
                             this.SetUVWMatrix(r, o);
-                            uwvGen.WrapU = 1;
-                            uwvGen.WrapV = 1;
-                            uwvGen.CropV = 0;
-                            uwvGen.CropU = 0;
+                            uvwGen.WrapU = 1;
+                            uvwGen.WrapV = 1;
+                            uvwGen.CropV = 0;
+                            uvwGen.CropU = 0;
                         }
                         else
                         {
-                            uwvGen.WrapU = 0;
-                            uwvGen.WrapV = 0;
-                            uwvGen.CropV = 1;
-                            uwvGen.CropU = 1;
+                            uvwGen.WrapU = 0;
+                            uvwGen.WrapV = 0;
+                            uvwGen.CropV = 1;
+                            uvwGen.CropU = 1;
                         }
 
                         // The lower-cased enum name is used as the mapping-type string, so the
                         // enum names must match the renderer's mapping names.
-                        uwvGen.MappingType = this.BackgroundPlacement.ToString().ToLower();
+                        uvwGen.MappingType = this.BackgroundPlacement.ToString().ToLower();
                     }
                 });
             }
