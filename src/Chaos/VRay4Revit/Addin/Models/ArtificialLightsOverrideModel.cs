@@ -36,26 +36,26 @@ namespace Chaos.VRay4Revit.Addin.Models
         /// </summary>
         public void Init()
         {
-            MProp enabled = project.GetDocProperty("GlobalArtificialLightsEnabled", "Enabled", bool.FalseString, PropertyScope.Environment);
-            if (!string.IsNullOrEmpty(enabled.Value))
+            MProp enabledProp = project.GetDocProperty("GlobalArtificialLightsEnabled", "Enabled", bool.FalseString, PropertyScope.Environment);
+            if (!string.IsNullOrEmpty(enabledProp.Value))
             {
                 // Stored as "True" or "False" using the invariant culture. Any other text throws
                 // FormatException.
-                Enabled = System.Convert.ToBoolean(enabled.Value, CultureInfo.InvariantCulture);
+                Enabled = System.Convert.ToBoolean(enabledProp.Value, CultureInfo.InvariantCulture);
             }
             
-            MProp intensity = project.GetDocProperty("GlobalArtificialLightsIntensity", "Intensity", "1.0", PropertyScope.Environment);
-            if (!string.IsNullOrEmpty(intensity.Value))
+            MProp intensityProp = project.GetDocProperty("GlobalArtificialLightsIntensity", "Intensity", "1.0", PropertyScope.Environment);
+            if (!string.IsNullOrEmpty(intensityProp.Value))
             {
                 // The invariant culture keeps "1.0" parsing as one regardless of the user's
                 // decimal separator.
-                Intensity = System.Convert.ToSingle(intensity.Value, CultureInfo.InvariantCulture);
+                Intensity = System.Convert.ToSingle(intensityProp.Value, CultureInfo.InvariantCulture);
             }
             
-            MProp filterColor = project.GetDocProperty("GlobalArtificialLightsFilterColor", "Filter Color", "Color(1,1,1)", PropertyScope.Environment);
-            if (!string.IsNullOrEmpty(filterColor.Value))
+            MProp filterColorProp = project.GetDocProperty("GlobalArtificialLightsFilterColor", "Filter Color", "Color(1,1,1)", PropertyScope.Environment);
+            if (!string.IsNullOrEmpty(filterColorProp.Value))
             {
-                FilterColor = Color.FromString(filterColor.Value);
+                FilterColor = Color.FromString(filterColorProp.Value);
             }
         }
 
