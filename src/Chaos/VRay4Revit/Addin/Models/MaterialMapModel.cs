@@ -551,11 +551,10 @@ namespace Chaos.VRay4Revit.Addin.Models
 
         public static string GetMaterialMapUniqueName(Autodesk.Revit.DB.Material material, DocumentInfo documentInfo)
         {
-            string materialMapUniqueName = GetMaterialMapUniqueName(material.UniqueId,
-                                                                    documentInfo.IsLinked
-                                                                        ? documentInfo.LinkTypeUniqueId
-                                                                        : null);
-            return materialMapUniqueName;
+            return GetMaterialMapUniqueName(material.UniqueId,
+                                            documentInfo.IsLinked
+                                                ? documentInfo.LinkTypeUniqueId
+                                                : null);
         }
 
         protected override void Dispose(bool disposing)

@@ -21,8 +21,7 @@ namespace Chaos.VRay4Revit.Addin.Models
 		/// </summary>
 		public string LoadVRMat(string fileName)
 		{
-			var materialName = Project.LoadVRMat(fileName);
-			return materialName;
+			return Project.LoadVRMat(fileName);
 		}
 
 		public abstract Material CurrentMaterial { get; set; }

@@ -223,8 +223,7 @@ namespace Chaos.VRay4Revit.Addin.Models
 			// Setting the property here also writes the same value back to the document.
 			IsAutoSaveEnabled = Convert.ToBoolean(autoSaveProp.Value, CultureInfo.InvariantCulture);
 
-			string revitFileName = string.Empty;
-			revitFileName = project.RevitDocumentTitle;
+			string revitFileName = project.RevitDocumentTitle;
 			if (revitFileName.EndsWith(revitExtension, StringComparison.OrdinalIgnoreCase))
 			{
 				// For example "House.rvt" becomes "House", then "House.png".
