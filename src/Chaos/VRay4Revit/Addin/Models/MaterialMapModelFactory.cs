@@ -128,20 +128,20 @@ namespace Chaos.VRay4Revit.Addin.Models
 			float uscale;
 			if (!float.TryParse(value[2], NumberStyles.Number, CultureInfo.InvariantCulture, out uscale))
 			{
-				uscale = 1.0f;
+				uscale = Materials.Material.DefaultUScale;
 			}
 
 			float vscale;
 			if (!float.TryParse(value[3], NumberStyles.Number, CultureInfo.InvariantCulture, out vscale))
 			{
-				vscale = 1.0f;
+				vscale = Materials.Material.DefaultVScale;
 			}
 
 			int rotDeg;
 			// Parsed with the current culture, unlike the scale fields.
 			if (!int.TryParse(value[4], out rotDeg))
 			{
-				rotDeg = 0;
+				rotDeg = Materials.Material.DefaultRotationDegrees;
 			}
 
 			// A missing or unknown mode field falls back to AutoGen, which keeps only the opaque

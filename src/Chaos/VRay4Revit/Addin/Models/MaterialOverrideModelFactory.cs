@@ -126,21 +126,21 @@ namespace Chaos.VRay4Revit.Addin.Models
 				project.RemoveProperty(property);
 			}
 
-			var uscale = 1.0f;
+			var uscale = Material.DefaultUScale;
 			if (project.TryGetProperty(keys[4], out property))
 			{
 				uscale = Convert.ToSingle((property as MProp).Value, CultureInfo.InvariantCulture);
 				project.RemoveProperty(property);
 			}
 
-			var vscale = 1.0f;
+			var vscale = Material.DefaultVScale;
 			if (project.TryGetProperty(keys[5], out property))
 			{
 				vscale = Convert.ToSingle((property as MProp).Value, CultureInfo.InvariantCulture);
 				project.RemoveProperty(property);
 			}
 
-			int rotdeg = 0;
+			int rotdeg = Material.DefaultRotationDegrees;
 			if (project.TryGetProperty(keys[6], out property))
 			{
 				rotdeg = Convert.ToInt32((property as MProp).Value, CultureInfo.InvariantCulture);
@@ -242,25 +242,25 @@ namespace Chaos.VRay4Revit.Addin.Models
 					index = 0;
 				}
 
-				var uscale = 1.0f;
+				var uscale = Material.DefaultUScale;
 				importOption = legacyImportOptions.FirstOrDefault(o => o.UniqueName == keys[4]);
 				if (importOption == null || !(float.TryParse(importOption.ImportedValue, NumberStyles.Number, CultureInfo.InvariantCulture, out uscale)))
 				{
-					uscale = 1.0f;
+					uscale = Material.DefaultUScale;
 				}
 
-				var vscale = 1.0f;
+				var vscale = Material.DefaultVScale;
 				importOption = legacyImportOptions.FirstOrDefault(o => o.UniqueName == keys[5]);
 				if (importOption == null || !(float.TryParse(importOption.ImportedValue, NumberStyles.Number, CultureInfo.InvariantCulture, out vscale)))
 				{
-					vscale = 1.0f;
+					vscale = Material.DefaultVScale;
 				}
 
-				var rotdeg = 0;
+				var rotdeg = Material.DefaultRotationDegrees;
 				importOption = legacyImportOptions.FirstOrDefault(o => o.UniqueName == keys[6]);
 				if (importOption == null || !(int.TryParse(importOption.ImportedValue, NumberStyles.Number, CultureInfo.InvariantCulture, out rotdeg)))
 				{
-					rotdeg = 0;
+					rotdeg = Material.DefaultRotationDegrees;
 				}
 
 				return string.Format("{1}{0}{2}{0}{3}{0}{4}{0}{5}{0}{6}", '|', MappingMode.VRayMaterial, vrmatPath, Convert.ToString(uscale, CultureInfo.InvariantCulture), Convert.ToString(vscale, CultureInfo.InvariantCulture), rotdeg, index);
