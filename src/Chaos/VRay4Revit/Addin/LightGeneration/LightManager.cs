@@ -20,7 +20,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
 
     private readonly LightGroupManager lightGroupMgr;
 
-    private readonly Dictionary<ElementId, LightData> baseGenerators = new Dictionary<ElementId, LightData>();
+    private readonly Dictionary<ElementId, LightData> lightDataById = new Dictionary<ElementId, LightData>();
 
     private readonly IDictionary<int, IList<LightGenerator>> lightGeneratorLists = new Dictionary<int, IList<LightGenerator>>();
 
@@ -31,7 +31,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
       this.renderLog = renderLog;
 		
       // Family documents have no light group manager. The constructor returns early, leaving
-      // baseGenerators empty.
+      // lightDataById empty.
       if (currentDocument.IsFamilyDocument)
       {
         lightGroupMgr = null;
@@ -39,8 +39,8 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
       }
       else
       {
-        LightGroupManager lightGroupManager = lightGroupMgr = LightGroupManager.GetLightGroupManager(currentDocument);
-        lightGroups = lightGroupManager.GetGroups();
+        lightGroupMgr = LightGroupManager.GetLightGroupManager(currentDocument);
+        lightGroups = lightGroupMgr.GetGroups();
       }
 
       if (lightGroupMgr == null)
@@ -50,23 +50,23 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
 
       FilteredElementCollector elements = new FilteredElementCollector(currentDocument);
       FilteredElementCollector filteredElementCollector = elements.OfClass(typeof(FamilyInstance)).OfCategory(BuiltInCategory.OST_LightingFixtures);
-      foreach (FamilyInstance current in filteredElementCollector.Cast<FamilyInstance>())
+      foreach (FamilyInstance fixture in filteredElementCollector.Cast<FamilyInstance>())
       {
         // Only fixtures whose family has the family level parameter get view state recorded. The
         // break keeps it to one entry per instance.
-        foreach (object current2 in current.Symbol.Family.Parameters)
+        foreach (object familyParameter in fixture.Symbol.Family.Parameters)
         {
-          if (current2 is Parameter parameter && parameter.Definition is InternalDefinition definition && definition.BuiltInParameter == BuiltInParameter.FAMILY_LEVEL_PARAM)
+          if (familyParameter is Parameter parameter && parameter.Definition is InternalDefinition definition && definition.BuiltInParameter == BuiltInParameter.FAMILY_LEVEL_PARAM)
           {
-            bool lightOn = lightGroupMgr.IsLightOn(currentViewId, current.Id);
+            bool lightOn = lightGroupMgr.IsLightOn(currentViewId, fixture.Id);
 
-            float lightDimmer = (float)lightGroupMgr.GetLightDimmer(currentViewId, current.Id);
+            float lightDimmer = (float)lightGroupMgr.GetLightDimmer(currentViewId, fixture.Id);
 
-            LightData lightData = new LightData(current.Id, lightOn, lightDimmer);
+            LightData lightData = new LightData(fixture.Id, lightOn, lightDimmer);
 
             // Dictionary.Add throws on a duplicate key. Each instance is visited once by the
             // collector.
-            baseGenerators.Add(current.Id, lightData);
+            lightDataById.Add(fixture.Id, lightData);
             break;
           }
         }
@@ -93,7 +93,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
       VRay.Transform newTransform = transform.Multiply(node.GetTransform()).ToVRayTransform();
       
       // Lights without recorded view state get a default LightData.
-      var lightData = baseGenerators.ContainsKey(lightId) ? baseGenerators[lightId] : new LightData();
+      var lightData = lightDataById.ContainsKey(lightId) ? lightDataById[lightId] : new LightData();
       LightGenerator lightGenerator = LightFactory.CreateLight(renderLog, lightData, newTransform, lightNodeAsset);
       // Lights the factory returns as null or not Valid are dropped.
       if (lightGenerator != null && lightGenerator.Valid)
@@ -133,15 +133,15 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
 
     public void Apply(InteractiveUpdates interactiveUpdates)
     {
-      var curr = this.interactiveUpdates;
+      var previousUpdates = this.interactiveUpdates;
       this.interactiveUpdates = interactiveUpdates;
 
       // The handler is moved only when the updates object changes, so passing the same one again
       // does not subscribe twice.
-      if (curr != null && (interactiveUpdates == null || curr != interactiveUpdates))
-        curr.Options.AssetBrowserModel.ArtificialLightsOverrideModel.PropertyChanged -= GlobalLightsOverrides_PropertyChanged;
+      if (previousUpdates != null && (interactiveUpdates == null || previousUpdates != interactiveUpdates))
+        previousUpdates.Options.AssetBrowserModel.ArtificialLightsOverrideModel.PropertyChanged -= GlobalLightsOverrides_PropertyChanged;
       
-      if (interactiveUpdates != null && (curr == null || curr != interactiveUpdates))
+      if (interactiveUpdates != null && (previousUpdates == null || previousUpdates != interactiveUpdates))
         interactiveUpdates.Options.AssetBrowserModel.ArtificialLightsOverrideModel.PropertyChanged += GlobalLightsOverrides_PropertyChanged;
       
       // Family documents still get the override handler but no group or view state.
@@ -184,7 +184,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
         if(interactiveUpdates != null)
           interactiveUpdates.Options.AssetBrowserModel.ArtificialLightsOverrideModel.PropertyChanged -= GlobalLightsOverrides_PropertyChanged;
         
-        baseGenerators.Clear();
+        lightDataById.Clear();
 
         foreach (var lightGenerator in lightGeneratorLists.Values.SelectMany(g => g))
         {
