@@ -111,7 +111,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
       var plugin = renderer.GetPlugin(UniqueId);
       if (plugin != null)
       {
-        var success = renderer.DeletePlugin(plugin);
+        renderer.DeletePlugin(plugin);
       }
     }
 
@@ -166,10 +166,10 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
     {
       Name = asset.Name;
 
-      if (RevitAssetPropertyParser.ToBoolean("on", asset, out var value, false))
+      if (RevitAssetPropertyParser.ToBoolean("on", asset, out var isOn, false))
       {
         // An asset flag of false forces the light off. True keeps the state from lightData.
-        LightOn &= value;
+        LightOn &= isOn;
       }
 
       if (RevitAssetPropertyParser.ToFloat("lightTemperature", asset, out var lightTemperature, 0f))
@@ -180,61 +180,61 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
       // If no temperature is read, InitialColor stays 0 for this conversion.
       Color = VRay.Color.FromTemperature(InitialColor, VRay.Color.RGBColorSpace.sRGB).Rescale(); // from KELVIN to (0, 255)
 
-      if (RevitAssetPropertyParser.ToColor("filterColor", asset, out var value1, default(VRay.Color)))
+      if (RevitAssetPropertyParser.ToColor("filterColor", asset, out var filterColor, default(VRay.Color)))
       {
-        FilterColor = value1;
+        FilterColor = filterColor;
       }
 
-      if (RevitAssetPropertyParser.ToEnum<AreaType>("lightobjectareatype", asset, out var value2, AreaType.Point))
+      if (RevitAssetPropertyParser.ToEnum<AreaType>("lightobjectareatype", asset, out var area, AreaType.Point))
       {
-        Area = value2;
+        Area = area;
       }
 
       switch (Area)
       {
         case AreaType.Rect:
-          if (RevitAssetPropertyParser.ToFloat("rectangle_length", asset, out var value4, 0f))
+          if (RevitAssetPropertyParser.ToFloat("rectangle_length", asset, out var rectLength, 0f))
           {
-            RectLength = value4;
+            RectLength = rectLength;
           }
 
-          if (RevitAssetPropertyParser.ToFloat("rectangle_width", asset, out var value5, 0f))
+          if (RevitAssetPropertyParser.ToFloat("rectangle_width", asset, out var rectWidth, 0f))
           {
-            RectWidth = value5;
+            RectWidth = rectWidth;
           }
 
         break;
         case AreaType.Circle:
-          if (RevitAssetPropertyParser.ToFloat("disc_radius", asset, out var value3, 0f))
+          if (RevitAssetPropertyParser.ToFloat("disc_radius", asset, out var discRadius, 0f))
           {
-            DiscRadius = value3;
+            DiscRadius = discRadius;
           }
 
         break;
       }
 
       // The linear flag is only read for rectangular lights.
-      if (Area == AreaType.Rect && RevitAssetPropertyParser.ToBoolean("isLinearLight", asset, out var value6, false))
+      if (Area == AreaType.Rect && RevitAssetPropertyParser.ToBoolean("isLinearLight", asset, out var isLinear, false))
       {
-        IsLinear = value6;
+        IsLinear = isLinear;
       }
 
-      if (RevitAssetPropertyParser.ToBoolean("lightobjectvisible", asset, out var value7, false))
+      if (RevitAssetPropertyParser.ToBoolean("lightobjectvisible", asset, out var objectVisible, false))
       {
-        LightObjectVisible = value7;
+        LightObjectVisible = objectVisible;
       }
 
       // Spot angles are only read for spot distribution. Other lights keep 0.
       if (Distribution == DistributionType.Spot)
       {
-        if (RevitAssetPropertyParser.ToFloat("hotSpot", asset, out var value8, 0f))
+        if (RevitAssetPropertyParser.ToFloat("hotSpot", asset, out var hotSpot, 0f))
         {
-          HotSpot = value8;
+          HotSpot = hotSpot;
         }
 
-        if (RevitAssetPropertyParser.ToFloat("fallOff", asset, out var value9, 0f))
+        if (RevitAssetPropertyParser.ToFloat("fallOff", asset, out var fallOff, 0f))
         {
-          FallOff = value9;
+          FallOff = fallOff;
         }
       }
 
