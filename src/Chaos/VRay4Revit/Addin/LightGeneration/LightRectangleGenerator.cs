@@ -48,8 +48,6 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
                     InitPoint(light);
                     break;
                 case AreaType.Rect:
-                    // InitRect names its parameters width then length, but receives the half
-                    // length first, so USize ends up as the half length.
                     InitRect(light, halfRectLength, halfRectWidth);
                     break;
                 case AreaType.Circle:
@@ -75,10 +73,10 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
             newLight.USize = 0.0328084f;
         }
 
-        private void InitRect(VRay.Plugins.LightRectangle newLight, float width, float length)
+        private void InitRect(VRay.Plugins.LightRectangle newLight, float uSize, float vSize)
         {
             newLight.IsDisc = false;
-            newLight.USize = width;
+            newLight.USize = uSize;
             // Linear fixtures keep the length along U but get a fixed thin V size, which makes a
             // strip.
             if (IsLinear)
@@ -107,7 +105,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
             {
                 newLight.Directional = 0;
                 newLight.Invisible = !LightObjectVisible;
-                newLight.VSize = length;
+                newLight.VSize = vSize;
                 // Only unidirectional emits from both faces; hemispherical emits from one face,
                 // and any other distribution keeps the previous DoubleSided value.
                 if (Distribution == DistributionType.Spherical)
