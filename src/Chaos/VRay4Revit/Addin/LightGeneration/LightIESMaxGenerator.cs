@@ -113,7 +113,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
                     InitRect(newLight);
                     break;
                 case AreaType.Circle:
-                    InirCircle(newLight);
+                    InitCircle(newLight);
                     break;
             }
             if (newLight.Enabled)
@@ -169,7 +169,7 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
             }
         }
 
-        private void InirCircle(LightIESMax newLight)
+        private void InitCircle(LightIESMax newLight)
         {
             newLight.IesLightShape = 2;
             // The diameter is twice the radius and the width and length are four times the radius,
