@@ -22,15 +22,15 @@ namespace Chaos.VRay4Revit.Addin.Export.Polymesh
          var facets = polymesh.GetFacets();
          var numOfFaces = facets.Count;
          // Holds the count of triangle indices, three per face, not the number of triangles.
-         var trianglesCount = numOfFaces * 3;
-         var triangles = new int[trianglesCount];
+         var triangleIndexCount = numOfFaces * 3;
+         var triangles = new int[triangleIndexCount];
 
          // Counts floats, not vertices: three vertices per face times three coordinates, e.g. 10
          // faces give 30 vertices and 90 floats.
-         var numOfVertices = trianglesCount * 3;
-         var vertices = new float[numOfVertices];
-         var normals = new float[numOfVertices];
-         var uvs = new float[trianglesCount * 3];
+         var vertexFloatCount = triangleIndexCount * 3;
+         var vertices = new float[vertexFloatCount];
+         var normals = new float[vertexFloatCount];
+         var uvs = new float[triangleIndexCount * 3];
 
          var revitPoints = polymesh.GetPoints();
          var revitNormals = polymesh.GetNormals();
