@@ -84,11 +84,11 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
             {
                 case WeatheringType.Automatic:
                     string weatheringPluginName = BRDFPluginName + "_WeatherNoise";
-                    TexNoiseMax tok3 = renderer.GetOrCreatePlugin<TexNoiseMax>(weatheringPluginName);
-                    tok3.Uvwgen = MaterialHelper.GetOrCreateUVWGenChannel(renderer, weatheringPluginName);
-                    tok3.Color1 = Color.White;
-                    tok3.Color2 = ColorUtilities.CorrectGamma(0.75f);
-                    outputDiffuseWeatheringTextureOrNull = tok3;
+                    TexNoiseMax weatheringNoise = renderer.GetOrCreatePlugin<TexNoiseMax>(weatheringPluginName);
+                    weatheringNoise.Uvwgen = MaterialHelper.GetOrCreateUVWGenChannel(renderer, weatheringPluginName);
+                    weatheringNoise.Color1 = Color.White;
+                    weatheringNoise.Color2 = ColorUtilities.CorrectGamma(0.75f);
+                    outputDiffuseWeatheringTextureOrNull = weatheringNoise;
                     break;
                 case WeatheringType.Custom:
                     // A missing weathering map yields null here, which falls back to the
