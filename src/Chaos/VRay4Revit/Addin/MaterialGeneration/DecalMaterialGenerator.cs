@@ -70,20 +70,20 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
         [SuppressMessage("ReSharper", "SuggestBaseTypeForParameter")]
         private void ProcessAssetProperties(AssetProperties properties, Document document, int decalIndex = 1)
         {
-            if (!RevitAssetPropertyParser.ToInt("decalelementId", properties, out int elementIndex, -1))
+            if (!RevitAssetPropertyParser.ToInt("decalelementId", properties, out int decalElementId, -1))
             {
                 return;
             }
 
-            Element element = document.GetElement(new ElementId(elementIndex));
-            ElementId elementId = element.GetTypeId();
+            Element element = document.GetElement(new ElementId(decalElementId));
+            ElementId decalTypeId = element.GetTypeId();
 
             DecalType decalType;
             // Decal types are shared per element type id, so several instances of one type reuse a
             // single DecalType.
-            if (DecalTypes.ContainsKey(elementId.IntegerValue))
+            if (DecalTypes.ContainsKey(decalTypeId.IntegerValue))
             {
-                decalType = DecalTypes[elementId.IntegerValue];
+                decalType = DecalTypes[decalTypeId.IntegerValue];
             }
             else
             {
@@ -93,8 +93,8 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
                     return;
                 }
 
-                decalType = new DecalType(elementId, decalProperties, renderLog);
-                DecalTypes.Add(elementId.IntegerValue, decalType);
+                decalType = new DecalType(decalTypeId, decalProperties, renderLog);
+                DecalTypes.Add(decalTypeId.IntegerValue, decalType);
             }
 
             // All four corners must parse; otherwise the chain ends here without an instance.
@@ -108,7 +108,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
 
             DecalInstance decalInstance = new DecalInstance(decalType, topLeft, topRight, bottomLeft, bottomRight);
             // Dictionary.Add throws if the same element id appears twice in the chain.
-            DecalInstances.Add(elementIndex, decalInstance);
+            DecalInstances.Add(decalElementId, decalInstance);
 
             AssetProperties nextAssetProperties = properties.GetProperty("surface_material").GetConnectedAsset();
             if (nextAssetProperties != null)
