@@ -34,8 +34,8 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
           DiffuseColor = diffuseColor;
           if (Diffuse != null) DiffuseType = AssetPropertyType.Texture;
         }
-        // c counts the two tint properties still wanted; the scan stops once both are found.
-        for (int i = 0, c = 2; c > 0 && i < properties.Size; i++)
+        // tintPropertiesLeft counts the two tint properties still wanted; the scan stops once both are found.
+        for (int i = 0, tintPropertiesLeft = 2; tintPropertiesLeft > 0 && i < properties.Size; i++)
         {
           var property = properties.GetProperty(i);
           if (property != null)
@@ -43,14 +43,14 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
             if (property.Name == "common_Tint_toggle")
             {
               RevitAssetPropertyParser.ToBoolean(property, out useTintColor);
-              c--;
+              tintPropertiesLeft--;
             }
             else if (property.Name == "common_Tint_color")
             {
               // The tint colour is kept only when parsing succeeds; otherwise it stays white,
               // which leaves colours unchanged.
               if (RevitAssetPropertyParser.ToAColor(property, out var tintColor, AColor.White)) TintColor = tintColor;
-              c--;
+              tintPropertiesLeft--;
             }
           }
 
@@ -121,10 +121,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
           case float fValue:
             return new AColor(fValue, fValue, fValue, 1.0f);
           case double dValue:
-            {
-              var d = (double) dValue;
-              return new AColor(d, d, d, 1.0);
-            }
+            return new AColor(dValue, dValue, dValue, 1.0);
           default:
             return texture;
         }
@@ -158,11 +155,11 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
     protected static BRDFVRayMtl CreateOrResetBRDFVRayMtl(VRayRenderer renderer, string pluginName)
     {
       var brdf = renderer.GetPlugin<BRDFVRayMtl>(pluginName);
-      bool updated = true;
+      bool existed = true;
       if (brdf == null)
       {
         brdf = renderer.NewPlugin<BRDFVRayMtl>(pluginName);
-        updated = false;
+        existed = false;
       }
 
       brdf.ReflectGlossiness = 1;
@@ -177,7 +174,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
       brdf.TranslucencyScatterDir = 1f;
       brdf.TranslucencyThickness = 1000f;
 
-      if (updated)
+      if (existed)
       {
         brdf.HilightGlossinessLock = true;
         brdf.Anisotropy = null;
