@@ -343,11 +343,11 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
 		{
 			foreach (var path in RevitPaths.AssetPaths)
 			{
-				var path_tmp = originalPath;
+				var relativePath = originalPath;
 				// Trim all "." from the start
-				for (; path_tmp.StartsWith(".", StringComparison.Ordinal); path_tmp = path_tmp.Substring(1, path_tmp.Length - 1)) { }
+				for (; relativePath.StartsWith(".", StringComparison.Ordinal); relativePath = relativePath.Substring(1, relativePath.Length - 1)) { }
 
-				var splitString = path_tmp.Split(new[] {'\\', '/'}, StringSplitOptions.RemoveEmptyEntries);
+				var splitString = relativePath.Split(new[] {'\\', '/'}, StringSplitOptions.RemoveEmptyEntries);
 				for (var i = 0; i < splitString.Length; ++i)
 				{
 					var curPath = path.FullName;
@@ -517,7 +517,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
 
 					case "unifiedbitmap_WAngle":
 					case "texture_WAngle":
-                    Vector temp;
+                    Vector angleDegrees;
 						if (RevitAssetPropertyParser.ToDouble(property, out var rotation, 0.0))
 						{
 							// Negated before conversion, so the W rotation turns the other way
@@ -526,9 +526,9 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
 						}
                         break;
 					case "texture_Angle":
-						if (RevitAssetPropertyParser.ToVector(property, out temp))
+						if (RevitAssetPropertyParser.ToVector(property, out angleDegrees))
 						{
-							angle = new Vector(UnitsConverterUtility.DegreeToRadian(temp.X), UnitsConverterUtility.DegreeToRadian(temp.Y), UnitsConverterUtility.DegreeToRadian(temp.Z));
+							angle = new Vector(UnitsConverterUtility.DegreeToRadian(angleDegrees.X), UnitsConverterUtility.DegreeToRadian(angleDegrees.Y), UnitsConverterUtility.DegreeToRadian(angleDegrees.Z));
 						}
 						break;
 				}
