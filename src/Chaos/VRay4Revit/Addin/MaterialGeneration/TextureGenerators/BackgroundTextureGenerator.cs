@@ -55,18 +55,18 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration.TextureGenerators
 
         private static string FindTexture(string path, VRaySceneQuality quality)
         {
-            // minQualityLevel is the first library level tried, counting down to 1, and
+            // startLevel is the first library level tried, counting down to 1, and
             // qualityLevel names the subfolder. For example, Medium searches level 2 then level 1,
             // in subfolder "3".
-            int minQualityLevel = MAX_ADSK_QUALITY_LEVEL;
+            int startLevel = MAX_ADSK_QUALITY_LEVEL;
             int qualityLevel = MAX_ADSK_QUALITY_LEVEL;
             switch (quality)
             {
                 case VRaySceneQuality.Low:
                 case VRaySceneQuality.Draft:
-                    minQualityLevel = 1; break;
+                    startLevel = 1; break;
                 case VRaySceneQuality.Medium:
-                    minQualityLevel = 2; break;
+                    startLevel = 2; break;
                 case VRaySceneQuality.High:
                     qualityLevel = 4;
                     break;
@@ -74,14 +74,14 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration.TextureGenerators
                     qualityLevel = 5;
                     break;
             }
-            for (int i = minQualityLevel; i>0; i--)
+            for (int i = startLevel; i>0; i--)
             {
                 if (!AutodeskEnvironmentTexturesPaths.ContainsKey(i))
                 {
                     continue;
                 }
-                DirectoryInfo qualities = AutodeskEnvironmentTexturesPaths[i];
-                if (qualities == null)
+                DirectoryInfo presetsDir = AutodeskEnvironmentTexturesPaths[i];
+                if (presetsDir == null)
                 {
                     continue;
                 }
@@ -90,7 +90,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration.TextureGenerators
                 {
                     continue;
                 }
-                string textureFile = Path.Combine(qualities.FullName, qualityLevel.ToString(CultureInfo.InvariantCulture), filename);
+                string textureFile = Path.Combine(presetsDir.FullName, qualityLevel.ToString(CultureInfo.InvariantCulture), filename);
                 // The first existing file wins. If nothing is found, an empty string is returned.
                 if (File.Exists(textureFile))
                 {
