@@ -29,11 +29,11 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
         protected override Transform GetTransform()
         {
             var transform                 = base.GetTransform();
-            var o                         = transform.Offset;
+            var baseOffset                = transform.Offset;
             // The shift scales with size over width. With size 1 and width 1: 0.6404200196266174 *
             // (1 / 100) ≈ 0.0064042, which is added to each axis of the base offset.
-            double off                    = InitialOffset * (size / (width * 100.0d));
-            return new Transform(transform.Matrix, new VRay.Vector(off + o.X, off + o.Y, off + o.Z));
+            double shift                  = InitialOffset * (size / (width * 100.0d));
+            return new Transform(transform.Matrix, new VRay.Vector(shift + baseOffset.X, shift + baseOffset.Y, shift + baseOffset.Z));
         }
 
         protected override Plugin GetUVWGen(VRayRenderer renderer, string name)
