@@ -482,13 +482,13 @@ namespace Chaos.VRay4Revit.Addin.Materials
                         vrscan = null;
                     }
 
-                    VRay.Plugins.MtlSingleBRDF lscrutch =
+                    VRay.Plugins.MtlSingleBRDF scanMaterial =
                         renderer.GetOrCreatePlugin<VRay.Plugins.MtlSingleBRDF>("VRayScanBRDF_" + PluginName);
-                    if (vrscan != null && lscrutch != null)
+                    if (vrscan != null && scanMaterial != null)
                     {
                         vrscan.File = ResolvedFilePath;
-                        lscrutch.Brdf = vrscan;
-                        newPlugin = lscrutch;
+                        scanMaterial.Brdf = vrscan;
+                        newPlugin = scanMaterial;
                     }
                     else
                     {
@@ -512,7 +512,7 @@ namespace Chaos.VRay4Revit.Addin.Materials
             }
         }
 
-        private void UpdateMaterialIndex(VRay.VRayRenderer renderer, RenderOptions r)
+        private void UpdateMaterialIndex(VRay.VRayRenderer renderer, RenderOptions options)
         {
             // extremely simple for now - because we only have vrmat materials we just need to find the vrmat plugin and set its material name
             var vrmat = renderer.GetPlugin<VRay.Plugins.MtlVRmat>(PluginName);
@@ -523,12 +523,12 @@ namespace Chaos.VRay4Revit.Addin.Materials
 
         protected override void UpdateTransform(VRay.VRayRenderer renderer, RenderOptions options)
         {
-            var matrix = GetTransform();
+            var transform = GetTransform();
 
             var vrmat = renderer.GetPlugin<VRay.Plugins.MtlVRmat>(PluginName);
             if (vrmat != null)
                 vrmat.ParamOverrideAll =
-                    string.Format("MtlASGVIS/bump_units=1;UVWGenChannel/tex_transform={0}", TransformToXml(matrix));
+                    string.Format("MtlASGVIS/bump_units=1;UVWGenChannel/tex_transform={0}", TransformToXml(transform));
 
             // VRSCAN
             var brdfScanned = renderer.GetPlugin<VRay.Plugins.BRDFScanned>("VRayScan_" + PluginName);
@@ -537,7 +537,7 @@ namespace Chaos.VRay4Revit.Addin.Materials
                 // Assumes the UVW generator exists whenever the scan does, because ToBRDFScanned
                 // creates both.
                 var uvGen = renderer.GetPlugin<VRay.Plugins.UVWGenChannel>(PluginName + "UVWGenChannel");
-                uvGen.TexTransform = matrix;
+                uvGen.TexTransform = transform;
             }
         }
 
