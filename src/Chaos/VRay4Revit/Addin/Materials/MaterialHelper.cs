@@ -141,13 +141,13 @@ namespace Chaos.VRay4Revit.Addin.Materials
         mtlASGVIS.MaterialIdColor = color;
       if (setNumber)
       {
-        Plugins.MtlMaterialID orCreatePlugin = mtlASGVIS.GetRenderer().GetOrCreatePlugin<Plugins.MtlMaterialID>(mtlASGVIS.GetName() + "_ID");
-        if (orCreatePlugin.BaseMtl != mtlASGVIS)
-          orCreatePlugin.BaseMtl = (Plugins.IPluginRef) mtlASGVIS;
+        Plugins.MtlMaterialID idWrapper = mtlASGVIS.GetRenderer().GetOrCreatePlugin<Plugins.MtlMaterialID>(mtlASGVIS.GetName() + "_ID");
+        if (idWrapper.BaseMtl != mtlASGVIS)
+          idWrapper.BaseMtl = (Plugins.IPluginRef) mtlASGVIS;
         int val = color.ColorToInt32();
-        if (orCreatePlugin.MaterialIdNumber != val)
-          orCreatePlugin.MaterialIdNumber = val;
-        return (Plugins.Plugin) orCreatePlugin;
+        if (idWrapper.MaterialIdNumber != val)
+          idWrapper.MaterialIdNumber = val;
+        return (Plugins.Plugin) idWrapper;
       }
       return (Plugins.Plugin) mtlASGVIS;
     }
@@ -166,18 +166,18 @@ namespace Chaos.VRay4Revit.Addin.Materials
         return MaterialHelper.SetMtlASGVISMaterialIDColor(mtlASGVIS, setColor, setNumber, color);
       // Other materials are always wrapped in "<name>_ID", even if only the colour is set. The
       // caller must then use the returned wrapper, not the original material.
-      Plugins.MtlMaterialID orCreatePlugin = material.GetRenderer().GetOrCreatePlugin<Plugins.MtlMaterialID>(material.GetName() + "_ID");
-      if (orCreatePlugin.BaseMtl != material)
-        orCreatePlugin.BaseMtl = (Plugins.IPluginRef) material;
-      if (setColor && !orCreatePlugin.MaterialIdColor.Equals((object) color))
-        orCreatePlugin.MaterialIdColor = (object) color;
+      Plugins.MtlMaterialID idWrapper = material.GetRenderer().GetOrCreatePlugin<Plugins.MtlMaterialID>(material.GetName() + "_ID");
+      if (idWrapper.BaseMtl != material)
+        idWrapper.BaseMtl = (Plugins.IPluginRef) material;
+      if (setColor && !idWrapper.MaterialIdColor.Equals((object) color))
+        idWrapper.MaterialIdColor = (object) color;
       if (setNumber)
       {
         int val = color.ColorToInt32();
-        if (orCreatePlugin.MaterialIdNumber != val)
-          orCreatePlugin.MaterialIdNumber = val;
+        if (idWrapper.MaterialIdNumber != val)
+          idWrapper.MaterialIdNumber = val;
       }
-      return (Plugins.Plugin) orCreatePlugin;
+      return (Plugins.Plugin) idWrapper;
     }
 
     public static Plugins.BitmapBuffer CreateOrResetBitmapBuffer(
@@ -186,10 +186,10 @@ namespace Chaos.VRay4Revit.Addin.Materials
       string filePath,
       int colorSpace)
     {
-      Plugins.BitmapBuffer orCreatePlugin = renderer.GetOrCreatePlugin<Plugins.BitmapBuffer>(pluginNamePrefix + "_BitmapBuffer");
-      orCreatePlugin.File = filePath;
-      orCreatePlugin.ColorSpace = colorSpace;
-      return orCreatePlugin;
+      Plugins.BitmapBuffer bitmapBuffer = renderer.GetOrCreatePlugin<Plugins.BitmapBuffer>(pluginNamePrefix + "_BitmapBuffer");
+      bitmapBuffer.File = filePath;
+      bitmapBuffer.ColorSpace = colorSpace;
+      return bitmapBuffer;
     }
 
     public static Plugins.BitmapBuffer CreateOrResetBitmapBuffer(
@@ -212,10 +212,10 @@ namespace Chaos.VRay4Revit.Addin.Materials
       object colorA,
       object multA)
     {
-      Plugins.TexAColorOp orCreatePlugin = renderer.GetOrCreatePlugin<Plugins.TexAColorOp>(pluginNamePrefix + "_TexAColorOp");
-      orCreatePlugin.ColorA = colorA;
-      orCreatePlugin.MultA = multA;
-      return orCreatePlugin;
+      Plugins.TexAColorOp colorOp = renderer.GetOrCreatePlugin<Plugins.TexAColorOp>(pluginNamePrefix + "_TexAColorOp");
+      colorOp.ColorA = colorA;
+      colorOp.MultA = multA;
+      return colorOp;
     }
 
     public static VRay.Plugins.TexAColorOp CreateOrResetTexAColorOpProduct(
@@ -224,12 +224,12 @@ namespace Chaos.VRay4Revit.Addin.Materials
       object colorA,
       object colorB)
     {
-      Plugins.TexAColorOp orCreatePlugin = renderer.GetOrCreatePlugin<Plugins.TexAColorOp>(pluginName);
-      orCreatePlugin.ColorA = colorA;
-      orCreatePlugin.ColorB = colorB;
+      Plugins.TexAColorOp product = renderer.GetOrCreatePlugin<Plugins.TexAColorOp>(pluginName);
+      product.ColorA = colorA;
+      product.ColorB = colorB;
       // Mode 2 makes this op the product of ColorA and ColorB, as the method name says.
-      orCreatePlugin.Mode = 2;
-      return orCreatePlugin;
+      product.Mode = 2;
+      return product;
     }
 
     public static Plugins.TexCombineColor CreateOrResetTexCombineColor(
@@ -239,11 +239,11 @@ namespace Chaos.VRay4Revit.Addin.Materials
       VRay.Color color,
       float textureMultiplier = 1f)
     {
-      Plugins.TexCombineColor orCreatePlugin = renderer.GetOrCreatePlugin<Plugins.TexCombineColor>(pluginNamePrefix + "_TexCombineColor");
-      orCreatePlugin.Color = color;
-      orCreatePlugin.TextureMultiplier = textureMultiplier;
-      orCreatePlugin.Texture = texture;
-      return orCreatePlugin;
+      Plugins.TexCombineColor combineColor = renderer.GetOrCreatePlugin<Plugins.TexCombineColor>(pluginNamePrefix + "_TexCombineColor");
+      combineColor.Color = color;
+      combineColor.TextureMultiplier = textureMultiplier;
+      combineColor.Texture = texture;
+      return combineColor;
     }
 
     public static Plugins.BRDFBump GenerateBumpMap(
@@ -280,26 +280,26 @@ namespace Chaos.VRay4Revit.Addin.Materials
       if (bumpMapTexture == null)
         return (Plugins.BRDFBump) null;
       // The bump wraps brdf and is keyed on its name, so each BRDF has at most one bump plugin.
-      Plugins.BRDFBump orCreatePlugin = renderer.GetOrCreatePlugin<Plugins.BRDFBump>(brdf.GetName() + "_Bump");
+      Plugins.BRDFBump bump = renderer.GetOrCreatePlugin<Plugins.BRDFBump>(brdf.GetName() + "_Bump");
       if (bumpMapType == 0)
       {
         // Map type 0 uses either the amount texture or the fixed bumpAmount as the multiplier, and
         // a texture wins over the number (without either, the normal scale). Map type 1 uses
         // NormalMapMult instead.
         if (bumpAmountTexture != null)
-          orCreatePlugin.BumpTexMultTex = bumpAmountTexture;
+          bump.BumpTexMultTex = bumpAmountTexture;
         else
-          orCreatePlugin.BumpTexMultTex = (object) (bumpAmount ?? bumpMapNormalScale);
-        orCreatePlugin.MapType = 0;
+          bump.BumpTexMultTex = (object) (bumpAmount ?? bumpMapNormalScale);
+        bump.MapType = 0;
       }
-      orCreatePlugin.BumpTexColor = bumpMapTexture;
-      orCreatePlugin.BaseBrdf = (Plugins.IPluginRef) brdf;
+      bump.BumpTexColor = bumpMapTexture;
+      bump.BaseBrdf = (Plugins.IPluginRef) brdf;
       if (bumpMapType == 1)
       {
-        orCreatePlugin.MapType = 1;
-        orCreatePlugin.NormalMapMult = bumpMapNormalScale;
+        bump.MapType = 1;
+        bump.NormalMapMult = bumpMapNormalScale;
       }
-      return orCreatePlugin;
+      return bump;
     }
 
     public static void GenerateGlossiness(
@@ -336,18 +336,18 @@ namespace Chaos.VRay4Revit.Addin.Materials
         // The texture is wrapped in a TexAColorOp so that its scalar "intensity" output can feed
         // the glossiness parameters. These take a float, and the strings name that output, for
         // example "X_GlossinessMapWrapper::intensity".
-        Plugins.Plugin name = (Plugins.Plugin) renderer.GetOrCreatePlugin<Plugins.TexAColorOp>(plugin.GetName() + "Wrapper");
-        ((Plugins.TexAColorOp) name).ColorA = (object) plugin;
-        string str = name.GetName();
+        var wrapper = renderer.GetOrCreatePlugin<Plugins.TexAColorOp>(plugin.GetName() + "Wrapper");
+        wrapper.ColorA = (object) plugin;
+        string wrapperName = wrapper.GetName();
         if (setReflectGlossiness)
-          brdf.SetValue("reflect_glossiness", str + "::intensity");
+          brdf.SetValue("reflect_glossiness", wrapperName + "::intensity");
         if (setHilightGlossiness)
-          brdf.SetValue("hilight_glossiness", str + "::intensity");
+          brdf.SetValue("hilight_glossiness", wrapperName + "::intensity");
         // A texture replaces glossinessAmount entirely. The numeric value is used only when no
         // texture is produced.
         if (!setRefractGlossiness)
           return;
-        brdf.SetValue("refract_glossiness", str + "::intensity");
+        brdf.SetValue("refract_glossiness", wrapperName + "::intensity");
       }
       else
       {
@@ -371,27 +371,27 @@ namespace Chaos.VRay4Revit.Addin.Materials
     public static Plugins.TexNoise GetOrCreateTexNoise(VRayRenderer renderer, string namePrefix)
     {
       string name = namePrefix + "_TexNoise";
-      Plugins.TexNoise orCreatePlugin = renderer.GetOrCreatePlugin<Plugins.TexNoise>(name);
-      orCreatePlugin.AmplitudeRatio = 1f;
+      Plugins.TexNoise noise = renderer.GetOrCreatePlugin<Plugins.TexNoise>(name);
+      noise.AmplitudeRatio = 1f;
       // Every call resets all noise parameters to these fixed values, so any earlier edits on a
       // reused plugin are overwritten.
-      orCreatePlugin.Octaves = 3;
-      orCreatePlugin.Color1TexMult = 1f;
-      orCreatePlugin.Amplitude1 = 1f;
-      orCreatePlugin.Color2TexMult = 1f;
+      noise.Octaves = 3;
+      noise.Color1TexMult = 1f;
+      noise.Amplitude1 = 1f;
+      noise.Color2TexMult = 1f;
       // The UVW channel is keyed on the full "<prefix>_TexNoise" name, so each noise texture has
       // its own channel.
-      orCreatePlugin.Uvwgen = (Plugins.IPluginRef) MaterialHelper.GetOrCreateUVWGenChannel(renderer, name);
-      orCreatePlugin.Inflection = 0;
-      orCreatePlugin.Color1 = Color.White;
-      orCreatePlugin.Color2 = Color.Black;
-      orCreatePlugin.Frequency1 = 1f;
-      orCreatePlugin.Color1Tex = (object) null;
-      orCreatePlugin.Color2Tex = (object) null;
-      orCreatePlugin.FrequencyRatio = 2f;
-      orCreatePlugin.Persistence = 1f;
-      orCreatePlugin.UvNoiseSize = 1f;
-      return orCreatePlugin;
+      noise.Uvwgen = (Plugins.IPluginRef) MaterialHelper.GetOrCreateUVWGenChannel(renderer, name);
+      noise.Inflection = 0;
+      noise.Color1 = Color.White;
+      noise.Color2 = Color.Black;
+      noise.Frequency1 = 1f;
+      noise.Color1Tex = (object) null;
+      noise.Color2Tex = (object) null;
+      noise.FrequencyRatio = 2f;
+      noise.Persistence = 1f;
+      noise.UvNoiseSize = 1f;
+      return noise;
     }
 
     public static Plugins.TexNoiseMax CreateOrResetTexNoiseMax(
@@ -406,20 +406,20 @@ namespace Chaos.VRay4Revit.Addin.Materials
       float highThreshold = 1f)
     {
       string name = namePrefix + "_TexNoiseMax";
-      Plugins.TexNoiseMax orCreatePlugin = renderer.GetOrCreatePlugin<Plugins.TexNoiseMax>(name);
-      orCreatePlugin.Color1 = color1;
-      orCreatePlugin.Color2 = color2;
-      orCreatePlugin.TexNoiseMaxType = 0;
-      orCreatePlugin.Size = (object) size;
-      orCreatePlugin.Low = (object) lowThreshold;
-      orCreatePlugin.High = (object) highThreshold;
-      orCreatePlugin.Phase = (object) 0;
+      Plugins.TexNoiseMax noise = renderer.GetOrCreatePlugin<Plugins.TexNoiseMax>(name);
+      noise.Color1 = color1;
+      noise.Color2 = color2;
+      noise.TexNoiseMaxType = 0;
+      noise.Size = (object) size;
+      noise.Low = (object) lowThreshold;
+      noise.High = (object) highThreshold;
+      noise.Phase = (object) 0;
       Plugins.UVWGenChannel channel = MaterialHelper.GetOrCreateUVWGenChannel(renderer, name);
       // The tiling and rotation go into the UVW transform with zero offset, so the noise is scaled
       // and rotated about the origin.
       channel.UvwTransform = new Transform(MatrixTransformations.GetMatrix(angle, tiling), new Vector(0.0f));
-      orCreatePlugin.Uvwgen = (Plugins.IPluginRef) channel;
-      return orCreatePlugin;
+      noise.Uvwgen = (Plugins.IPluginRef) channel;
+      return noise;
     }
 
     /// <summary>
