@@ -399,13 +399,13 @@ namespace Chaos.VRay4Revit.Addin.Export.Polymesh
             // The source is packed RGB at 3 bytes per pixel with no row padding; row i starts at
             // byte i*width*3.
             int size = width * height;
-            int[] intDataArray = new int[size];
-            int[] aArray = new int[size];
+            int[] argbPixels = new int[size];
+            int[] alphaPixels = new int[size];
             for (int i = 0; i < height; ++i)
             {
                 for (int j = 0; j < width; ++j)
                 {
-                    int off = i * (width * 3) + j * 3;
+                    int pixelOffset = i * (width * 3) + j * 3;
                     int a = 255;
                     if (transparency)
                     {
@@ -415,14 +415,14 @@ namespace Chaos.VRay4Revit.Addin.Export.Polymesh
                     }
                     // Packs the pixel as ARGB; for example a=255, r=16, g=32, b=48 gives
                     // 0xFF102030.
-                    intDataArray[(i * width) + j] = (a << 24) + (dataArray[off] << 16) + (dataArray[off + 1] << 8) + dataArray[off + 2];
+                    argbPixels[(i * width) + j] = (a << 24) + (dataArray[pixelOffset] << 16) + (dataArray[pixelOffset + 1] << 8) + dataArray[pixelOffset + 2];
                     // -16777216 is 0xFF000000, an opaque grey pixel whose three channels all equal
                     // a.
-                    aArray[(i * width) + j] = -16777216 + (a << 16) + (a << 8) + a;
+                    alphaPixels[(i * width) + j] = -16777216 + (a << 16) + (a << 8) + a;
                 }
             }
 
-            TextureBitmap textureBitmap = new TextureBitmap(intDataArray, aArray, height, width);
+            TextureBitmap textureBitmap = new TextureBitmap(argbPixels, alphaPixels, height, width);
             return textureBitmap;
         }
     }
