@@ -14,8 +14,7 @@ namespace Chaos.VRay4Revit.Addin.Export
             bool cachingEnabled = !Config.Get<bool>("DisableCaching");
             bool linkCachingEnabled = !Config.Get<bool>("DisableLinkCaching");
 
-            CacheOptions cacheOptions = new CacheOptions(cachingEnabled, linkCachingEnabled);
-            return cacheOptions;
+            return new CacheOptions(cachingEnabled, linkCachingEnabled);
         }
 
         /// <summary>

@@ -46,9 +46,8 @@ namespace Chaos.VRay4Revit.Addin.Export
                 elementRpcCount[elementId]++;
             }
 
-            string rpcId = string.Format(CultureInfo.InvariantCulture, "{0}RPC_ElementId_{1}_RpcId_{2}",
+            return string.Format(CultureInfo.InvariantCulture, "{0}RPC_ElementId_{1}_RpcId_{2}",
                 GetDocumentPrefix(), elementId, elementRpcCount[elementId]);
-            return rpcId;
         }
 
         /// <summary>

@@ -148,8 +148,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
           new Vector(0, 0, 1)
       );
 
-      var outTm = new VRay.Transform(rotMatrix, rotMatrix * new Vector(-bottomLeft.U, -bottomLeft.V, 0));
-      return outTm;
+      return new VRay.Transform(rotMatrix, rotMatrix * new Vector(-bottomLeft.U, -bottomLeft.V, 0));
     }
 
     private static string GetLayerName(string decalKey)

@@ -192,8 +192,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
         protected override object GenerateDiffuse(VRayRenderer renderer, VRaySceneQuality quality)
         {
             // E.g. Brushed copper gives (1.0, 0.4, 0.3) * 0.28 = (0.28, 0.112, 0.084).
-            Color diffuseColor = MultiplyColor(GetBaseColor(), diffuseColorMultiplierByMetalFinish[(int)metalFinish]);
-            return diffuseColor;
+            return MultiplyColor(GetBaseColor(), diffuseColorMultiplierByMetalFinish[(int)metalFinish]);
         }
 
         protected override object GetReflect(VRayRenderer renderer, VRaySceneQuality quality, BRDFVRayMtl brdf)

@@ -36,8 +36,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
       var property = properties.GetProperty(propertyName);
       // The amount is read even when no texture is attached, so a plain numeric property still
       // yields its value with a null generator.
-      RevitAssetPropertyParser.ToDouble(property, out var tmpAmount, defaultAmount);
-      amount = tmpAmount;
+      RevitAssetPropertyParser.ToDouble(property, out amount, defaultAmount);
 
       return ToBitmapAndColor(property, renderLog, out AColor? _);
     }

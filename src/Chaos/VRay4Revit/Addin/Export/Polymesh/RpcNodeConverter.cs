@@ -422,8 +422,7 @@ namespace Chaos.VRay4Revit.Addin.Export.Polymesh
                 }
             }
 
-            TextureBitmap textureBitmap = new TextureBitmap(argbPixels, alphaPixels, height, width);
-            return textureBitmap;
+            return new TextureBitmap(argbPixels, alphaPixels, height, width);
         }
     }
 }
