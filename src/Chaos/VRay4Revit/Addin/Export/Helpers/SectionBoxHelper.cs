@@ -10,7 +10,7 @@ namespace Chaos.VRay4Revit.Addin.Export.Helpers
         private const          double ELEMENT_FILTER_OFFSET_VALUE             = 0.02;
         private const          double TouchTolerance = -1e-6;
 
-        private static readonly XYZ    ELEMENT_FILTER_XYZ                     = new XYZ(0.02, 0.02, 0.02);
+        private static readonly XYZ    ELEMENT_FILTER_XYZ                     = new XYZ(ELEMENT_FILTER_OFFSET_VALUE, ELEMENT_FILTER_OFFSET_VALUE, ELEMENT_FILTER_OFFSET_VALUE);
 
         private static readonly ElementId[] EmptyElementIds = new ElementId[0];
 
