@@ -15,9 +15,9 @@ namespace Chaos.VRay4Revit.Addin.Materials
 		protected RenderLog renderLog;
 		private string filePath;
 		private string resolvedFilePath;
-		private float uScale = 1.0f;
-		private float vScale = 1.0f;
-		private int rotationDegrees = 0;
+		private float uScale = DefaultUScale;
+		private float vScale = DefaultVScale;
+		private int rotationDegrees = DefaultRotationDegrees;
 
 		public abstract string[] ValidExtensions { get; }
 

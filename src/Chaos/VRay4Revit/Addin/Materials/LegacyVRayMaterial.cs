@@ -140,10 +140,10 @@ namespace Chaos.VRay4Revit.Addin.Materials
             // Scales are read with the invariant culture so "1.5" parses the same on any system
             // locale.
             if (!float.TryParse(parts[2], NumberStyles.Number, CultureInfo.InvariantCulture, out var scaleU))
-                scaleU = 1f;
+                scaleU = DefaultUScale;
             if (!float.TryParse(parts[3], NumberStyles.Number, CultureInfo.InvariantCulture, out var scaleV))
-                scaleV = 1f;
-            if (!int.TryParse(parts[4], out var rotation)) rotation = 0;
+                scaleV = DefaultVScale;
+            if (!int.TryParse(parts[4], out var rotation)) rotation = DefaultRotationDegrees;
             if (!int.TryParse(parts[5], out var materialIndex)) materialIndex = 0;
 
             var materialInfo = new LegacyFileBasedMaterialInfo(file, scaleU, scaleV, rotation);

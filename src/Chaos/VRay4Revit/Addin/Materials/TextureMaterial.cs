@@ -47,13 +47,13 @@ namespace Chaos.VRay4Revit.Addin.Materials
             // Unreadable scale or rotation values fall back to 1, 1 and 0 instead of rejecting the
             // whole entry.
             if (!float.TryParse(parts[2], NumberStyles.Number, CultureInfo.InvariantCulture, out var scaleU))
-                scaleU = 1;
+                scaleU = DefaultUScale;
 
             if (!float.TryParse(parts[3], NumberStyles.Number, CultureInfo.InvariantCulture, out var scaleV))
-                scaleV = 1;
+                scaleV = DefaultVScale;
 
             if (!int.TryParse(parts[4], out var rotation))
-                rotation = 0;
+                rotation = DefaultRotationDegrees;
 
             var legacyFileBasedMaterialInfo = new LegacyFileBasedMaterialInfo(filePath, scaleU, scaleV, rotation);
             material = new TextureMaterial(pluginsPrefix, renderLog, legacyFileBasedMaterialInfo);
