@@ -607,7 +607,7 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
 		/// <summary>
 		/// The value 2 is marked as sRGB.
 		/// </summary>
-		private int colorSpace = 2; // sRGB
+		private int colorSpace = BitmapBufferColorSpaceType.MONITOR_SRGB;
         private Vector angle = new Vector(0.0f);
     }
 }

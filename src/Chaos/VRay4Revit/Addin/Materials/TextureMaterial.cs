@@ -77,7 +77,7 @@ namespace Chaos.VRay4Revit.Addin.Materials
 
             var bitmap = renderer.GetOrCreatePlugin<BitmapBuffer>(PluginName + "BitmapBuffer");
             bitmap.File = ResolvedFilePath;
-            bitmap.ColorSpace = 2;
+            bitmap.ColorSpace = BitmapBufferColorSpaceType.MONITOR_SRGB;
 
             var tex = renderer.GetOrCreatePlugin<TexBitmap>(PluginName + "TexBitmap");
             tex.Bitmap = bitmap;
