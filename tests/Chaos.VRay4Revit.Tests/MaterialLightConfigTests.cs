@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using Autodesk.Revit.UI;
 using Chaos.VRay4Revit.Addin;
 using Chaos.VRay4Revit.Addin.Utility;
@@ -105,6 +106,12 @@ namespace Chaos.VRay4Revit.Tests
                 var panel = Assert.Single(renderer.GetPlugins<LightRectangle>());
                 Assert.Equal(new Vector(30, 0, 8), panel.Transform.Offset);
                 Assert.Equal(900f, panel.Intensity, 3);
+
+                // IES: a cached profile is written as ASCII text; a light with no profile gets
+                // the generic one.
+                var profiles = renderer.GetPlugins<LightIESMax>().ToDictionary(l => l.Transform.Offset.X, l => l.IesFile);
+                Assert.StartsWith("IESNA:LM-63-1995\nTILT=NONE\n1 500", Encoding.ASCII.GetString(File.ReadAllBytes(profiles[50])), StringComparison.Ordinal);
+                Assert.StartsWith("IESNA:LM-63-1995", File.ReadAllText(profiles[60]), StringComparison.Ordinal);
 
                 // The fixture without a distribution gives no light.
                 Assert.DoesNotContain(renderer.GetPlugins(), p => p.GetValue("transform") is Transform t && t.Offset == new Vector(40, 0, 8));

@@ -285,6 +285,41 @@ namespace Chaos.VRay4Revit.Tests
         }
 
         /// <summary>
+        /// Two IES lights name the same profile file and two have none; deleting one of each pair in
+        /// a running interactive render leaves the profile of the other in place.
+        /// </summary>
+        [Fact]
+        public void DeletedIesLightLeavesTheProfileOfAnotherLight()
+        {
+            var document = AddinTestContext.OpenScene("material-and-light-kinds.scene.json");
+            var previousDirectory = Environment.CurrentDirectory;
+            // The scene names the profile by a path relative to the current folder.
+            Environment.CurrentDirectory = Path.GetDirectoryName(document.PathName);
+            File.WriteAllText("shared.ies", "IESNA:LM-63-1995\n");
+            try
+            {
+                using (var options = new RenderOptions(document) { RenderEngineMode = VRayRenderEngineMode.Interactive })
+                {
+                    StartRender(options, document);
+                    PumpUntil(() => options.RTIsRunning);
+                    var kept = options.InteractiveUpdates.Renderer.GetPlugins<VRay.Plugins.LightIESMax>()
+                        .Where(l => l.Transform.Offset == new Vector(80, 0, 8) || l.Transform.Offset == new Vector(60, 0, 8)).ToList();
+
+                    var deleted = document.Delete(new ElementId(1306)).Concat(document.Delete(new ElementId(1308))).ToList();
+                    options.OnDocumentChanged(new DocumentChangedEventArgs(document, new ElementId[0], new ElementId[0], deleted, new[] { "Delete" }));
+                    AddinTestContext.Host.RaiseIdling();
+
+                    Assert.Equal(3, options.InteractiveUpdates.Renderer.GetPlugins<VRay.Plugins.LightIESMax>().Count());
+                    Assert.All(kept, l => Assert.True(File.Exists(l.IesFile)));
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = previousDirectory;
+            }
+        }
+
+        /// <summary>
         /// A VRayScene family instance, of a type named otherwise than the family, whose file is set
         /// gets the file's box and size from the project's scene helper at the host's next Idling.
         /// </summary>

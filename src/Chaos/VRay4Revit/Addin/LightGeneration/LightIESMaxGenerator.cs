@@ -64,8 +64,9 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
             RevitAssetPropertyParser.ToStringValue("lightProfileFileName", lightNodeAsset, out fileName, null);
             if (RevitAssetPropertyParser.ToStringValue("lightProfileCacheData", lightNodeAsset, out string strIesFileData, null))
             {
-                // The cached text is stored as UTF-16 bytes and later written unchanged.
-                iesFileData = System.Text.Encoding.Unicode.GetBytes(strIesFileData);
+                // The cached text is kept as ASCII bytes, as the generic profiles are, and later
+                // written unchanged.
+                iesFileData = System.Text.Encoding.ASCII.GetBytes(strIesFileData);
             }
         }
 
@@ -135,7 +136,10 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
             }
             else
             {
-                SaveGenericIES();
+                // The generic profile is shared, so it stays out of fileName and disposing this
+                // light leaves it to the others.
+                newLight.IesFile = SaveGenericIES();
+                return;
             }
 
             // Assigned last, after the helpers above may have pointed fileName at the temp copy.
@@ -227,7 +231,9 @@ namespace Chaos.VRay4Revit.Addin.LightGeneration
                     string iesDir = RevitPaths.TempIESLightsDir;
 
                     // assign a temp .ies file
-                    var iesFileNameToCopy = Path.Combine(iesDir, srcFile.Name + srcFile.Extension);
+                    // The copy is named by UniqueId, so disposing this light deletes no other
+                    // light's copy of the same source.
+                    var iesFileNameToCopy = Path.Combine(iesDir, UniqueId + srcFile.Extension);
 
                     // copy the ies file to the directory.
                     if (!File.Exists(iesFileNameToCopy))
