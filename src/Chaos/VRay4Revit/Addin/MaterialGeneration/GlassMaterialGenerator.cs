@@ -27,9 +27,10 @@ namespace Chaos.VRay4Revit.Addin.MaterialGeneration
 
         protected double glossinessAmount = 0;
         /// <summary>
-        /// Keeps 1.5 when the reflectance property is absent or no properties are given.
+        /// With no properties given this stays 0, as an absent reflectance property reads, so the
+        /// Fresnel IOR is 1.0.
         /// </summary>
-        private double reflectanceAmount = 1.5;
+        private double reflectanceAmount = 0;
         protected double refractIor = 1.5;
         protected TransmittanceColorType transmittanceType = TransmittanceColorType.Custom;
         protected AColor transmittanceColor = AColor.White;
